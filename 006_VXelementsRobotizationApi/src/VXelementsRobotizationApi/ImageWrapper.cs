@@ -1,0 +1,29 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.Remoting;
+
+#nullable disable
+namespace VXelementsRobotizationApi;
+
+public class ImageWrapper : MarshalByRefObject
+{
+  private byte[] mBytes;
+
+  public ImageWrapper(byte[] Bytes) => this.mBytes = Bytes;
+
+  public ImageWrapper(Image Image)
+  {
+    MemoryStream memoryStream = new MemoryStream();
+    Image.Save((Stream) memoryStream, ImageFormat.Png);
+    this.mBytes = memoryStream.ToArray();
+  }
+
+  public Image op_Implicit()
+  {
+    return Image.FromStream((Stream) new MemoryStream(this.mBytes));
+  }
+
+  public byte[] Bytes => this.mBytes;
+}

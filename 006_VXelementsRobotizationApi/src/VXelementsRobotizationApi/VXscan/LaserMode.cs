@@ -1,0 +1,11 @@
+using System.Reflection;
+
+#nullable disable
+namespace VXelementsRobotizationApi.VXscan;
+
+[Obfuscation(Exclude = true)]
+public enum LaserMode
+{
+  MultiLine,
+  SingleLine,
+}

@@ -1,0 +1,4 @@
+internal class Module
+{
+   static internal int ApiVersion;
+}
