@@ -42,21 +42,22 @@ namespace IxdeVik
 		}
 
 		/// <summary>
-		/// The ref values are handed to the delegate as out, so the handler must assign both and
-		/// never sees what the source passed in. With no handler, the source's own values come back
-		/// unchanged.
+		/// The out values are handed to the delegate, so the handler must assign both. With no
+		/// handler the save goes on: c is true and d is null.
 		/// </summary>
-		public void PreSave(INCTool a, DatabaseSaveOperation b, ref bool c, ref string d)
+		public void PreSave(INCTool a, DatabaseSaveOperation b, out bool c, out string d)
 		{
+			c = true; d = null;
 			if (m_PreSaveDelegate != null)
 				m_PreSaveDelegate(a, b, out c, out d);
 		}
 
 		/// <summary>
-		/// PostSave forwards its ref values as out, in the same way as PreSave.
+		/// PostSave forwards its out values in the same way as PreSave.
 		/// </summary>
-		public void PostSave(INCTool a, DatabaseSaveOperation b, ref bool c, ref string d)
+		public void PostSave(INCTool a, DatabaseSaveOperation b, out bool c, out string d)
 		{
+			c = true; d = null;
 			if (m_PostSaveDelegate != null)
 				m_PostSaveDelegate(a, b, out c, out d);
 		}
@@ -71,14 +72,16 @@ namespace IxdeVik
 		/// As in PreSave, the veto flag and text are forwarded as out and must be set by the
 		/// handler.
 		/// </summary>
-		public void PreDelete(INCTool a, ref bool b, ref string c)
+		public void PreDelete(INCTool a, out bool b, out string c)
 		{
+			b = true; c = null;
 			if (m_PreDeleteDelegate != null)
 				m_PreDeleteDelegate(a, out b, out c);
 		}
 
-		public void PostDelete(INCTool a, ref bool b, ref string c)
+		public void PostDelete(INCTool a, out bool b, out string c)
 		{
+			b = true; c = null;
 			if (m_PostDeleteDelegate != null)
 				m_PostDeleteDelegate(a, out b, out c);
 		}
@@ -127,7 +130,9 @@ namespace IxdeVik
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
-		public void add_TransactionStarted(IDatabaseEvents_TransactionStartedEventHandler a)
+		public event IDatabaseEvents_TransactionStartedEventHandler TransactionStarted
+		{
+		add
 		{
 			// Every add and remove locks this provider, so the helper list and the connection
 			// point always change together.
@@ -144,12 +149,12 @@ namespace IxdeVik
 				// finds a null delegate and the helper's null check skips it.
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_TransactionStartedDelegate = a;
+				tmpSinkHelper.m_TransactionStartedDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_TransactionStarted(IDatabaseEvents_TransactionStartedEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -163,7 +168,7 @@ namespace IxdeVik
 						// Only the first helper whose delegate equals a is removed, so a handler
 						// added twice needs two removals. Removing a handler that was never added
 						// does nothing.
-						if (tmpSinkHelper.m_TransactionStartedDelegate != null && tmpSinkHelper.m_TransactionStartedDelegate.Equals(a))
+						if (tmpSinkHelper.m_TransactionStartedDelegate != null && tmpSinkHelper.m_TransactionStartedDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							// Unadvise uses the helper's own cookie, so only this subscription is
@@ -187,9 +192,12 @@ namespace IxdeVik
 				}
 			}
 		}
+		}
 		
 
-		public void add_TransactionEnded(IDatabaseEvents_TransactionEndedEventHandler a)
+		public event IDatabaseEvents_TransactionEndedEventHandler TransactionEnded
+		{
+		add
 		{
 			lock (this)
 			{
@@ -200,12 +208,12 @@ namespace IxdeVik
 				int tmpCookie = 0;
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_TransactionEndedDelegate = a;
+				tmpSinkHelper.m_TransactionEndedDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_TransactionEnded(IDatabaseEvents_TransactionEndedEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -215,7 +223,7 @@ namespace IxdeVik
 					for (int i = 0; i < tmpCount; i++)
 					{
 						IDatabaseEvents_SinkHelper tmpSinkHelper = ((IDatabaseEvents_SinkHelper)m_aEventSinkHelpers[i]);
-						if (tmpSinkHelper.m_TransactionEndedDelegate != null && tmpSinkHelper.m_TransactionEndedDelegate.Equals(a))
+						if (tmpSinkHelper.m_TransactionEndedDelegate != null && tmpSinkHelper.m_TransactionEndedDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -232,9 +240,12 @@ namespace IxdeVik
 				}
 			}
 		}
+		}
 		
 
-		public void add_PreSave(IDatabaseEvents_PreSaveEventHandler a)
+		public event IDatabaseEvents_PreSaveEventHandler PreSave
+		{
+		add
 		{
 			lock (this)
 			{
@@ -245,12 +256,12 @@ namespace IxdeVik
 				int tmpCookie = 0;
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_PreSaveDelegate = a;
+				tmpSinkHelper.m_PreSaveDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_PreSave(IDatabaseEvents_PreSaveEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -260,7 +271,7 @@ namespace IxdeVik
 					for (int i = 0; i < tmpCount; i++)
 					{
 						IDatabaseEvents_SinkHelper tmpSinkHelper = ((IDatabaseEvents_SinkHelper)m_aEventSinkHelpers[i]);
-						if (tmpSinkHelper.m_PreSaveDelegate != null && tmpSinkHelper.m_PreSaveDelegate.Equals(a))
+						if (tmpSinkHelper.m_PreSaveDelegate != null && tmpSinkHelper.m_PreSaveDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -277,9 +288,12 @@ namespace IxdeVik
 				}
 			}
 		}
+		}
 		
 
-		public void add_PostSave(IDatabaseEvents_PostSaveEventHandler a)
+		public event IDatabaseEvents_PostSaveEventHandler PostSave
+		{
+		add
 		{
 			lock (this)
 			{
@@ -290,12 +304,12 @@ namespace IxdeVik
 				int tmpCookie = 0;
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_PostSaveDelegate = a;
+				tmpSinkHelper.m_PostSaveDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_PostSave(IDatabaseEvents_PostSaveEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -305,7 +319,7 @@ namespace IxdeVik
 					for (int i = 0; i < tmpCount; i++)
 					{
 						IDatabaseEvents_SinkHelper tmpSinkHelper = ((IDatabaseEvents_SinkHelper)m_aEventSinkHelpers[i]);
-						if (tmpSinkHelper.m_PostSaveDelegate != null && tmpSinkHelper.m_PostSaveDelegate.Equals(a))
+						if (tmpSinkHelper.m_PostSaveDelegate != null && tmpSinkHelper.m_PostSaveDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -322,9 +336,12 @@ namespace IxdeVik
 				}
 			}
 		}
+		}
 		
 
-		public void add_Saved(IDatabaseEvents_SavedEventHandler a)
+		public event IDatabaseEvents_SavedEventHandler Saved
+		{
+		add
 		{
 			lock (this)
 			{
@@ -335,12 +352,12 @@ namespace IxdeVik
 				int tmpCookie = 0;
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_SavedDelegate = a;
+				tmpSinkHelper.m_SavedDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_Saved(IDatabaseEvents_SavedEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -350,7 +367,7 @@ namespace IxdeVik
 					for (int i = 0; i < tmpCount; i++)
 					{
 						IDatabaseEvents_SinkHelper tmpSinkHelper = ((IDatabaseEvents_SinkHelper)m_aEventSinkHelpers[i]);
-						if (tmpSinkHelper.m_SavedDelegate != null && tmpSinkHelper.m_SavedDelegate.Equals(a))
+						if (tmpSinkHelper.m_SavedDelegate != null && tmpSinkHelper.m_SavedDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -367,9 +384,12 @@ namespace IxdeVik
 				}
 			}
 		}
+		}
 		
 
-		public void add_PreDelete(IDatabaseEvents_PreDeleteEventHandler a)
+		public event IDatabaseEvents_PreDeleteEventHandler PreDelete
+		{
+		add
 		{
 			lock (this)
 			{
@@ -380,12 +400,12 @@ namespace IxdeVik
 				int tmpCookie = 0;
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_PreDeleteDelegate = a;
+				tmpSinkHelper.m_PreDeleteDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_PreDelete(IDatabaseEvents_PreDeleteEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -395,7 +415,7 @@ namespace IxdeVik
 					for (int i = 0; i < tmpCount; i++)
 					{
 						IDatabaseEvents_SinkHelper tmpSinkHelper = ((IDatabaseEvents_SinkHelper)m_aEventSinkHelpers[i]);
-						if (tmpSinkHelper.m_PreDeleteDelegate != null && tmpSinkHelper.m_PreDeleteDelegate.Equals(a))
+						if (tmpSinkHelper.m_PreDeleteDelegate != null && tmpSinkHelper.m_PreDeleteDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -412,9 +432,12 @@ namespace IxdeVik
 				}
 			}
 		}
+		}
 		
 
-		public void add_PostDelete(IDatabaseEvents_PostDeleteEventHandler a)
+		public event IDatabaseEvents_PostDeleteEventHandler PostDelete
+		{
+		add
 		{
 			lock (this)
 			{
@@ -425,12 +448,12 @@ namespace IxdeVik
 				int tmpCookie = 0;
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_PostDeleteDelegate = a;
+				tmpSinkHelper.m_PostDeleteDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_PostDelete(IDatabaseEvents_PostDeleteEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -440,7 +463,7 @@ namespace IxdeVik
 					for (int i = 0; i < tmpCount; i++)
 					{
 						IDatabaseEvents_SinkHelper tmpSinkHelper = ((IDatabaseEvents_SinkHelper)m_aEventSinkHelpers[i]);
-						if (tmpSinkHelper.m_PostDeleteDelegate != null && tmpSinkHelper.m_PostDeleteDelegate.Equals(a))
+						if (tmpSinkHelper.m_PostDeleteDelegate != null && tmpSinkHelper.m_PostDeleteDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -457,9 +480,12 @@ namespace IxdeVik
 				}
 			}
 		}
+		}
 		
 
-		public void add_Deleted(IDatabaseEvents_DeletedEventHandler a)
+		public event IDatabaseEvents_DeletedEventHandler Deleted
+		{
+		add
 		{
 			lock (this)
 			{
@@ -470,12 +496,12 @@ namespace IxdeVik
 				int tmpCookie = 0;
 				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
 				tmpSinkHelper.m_dwCookie = tmpCookie;
-				tmpSinkHelper.m_DeletedDelegate = a;
+				tmpSinkHelper.m_DeletedDelegate = value;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 
-		public void remove_Deleted(IDatabaseEvents_DeletedEventHandler a)
+		remove
 		{
 			lock (this)
 			{
@@ -485,7 +511,7 @@ namespace IxdeVik
 					for (int i = 0; i < tmpCount; i++)
 					{
 						IDatabaseEvents_SinkHelper tmpSinkHelper = ((IDatabaseEvents_SinkHelper)m_aEventSinkHelpers[i]);
-						if (tmpSinkHelper.m_DeletedDelegate != null && tmpSinkHelper.m_DeletedDelegate.Equals(a))
+						if (tmpSinkHelper.m_DeletedDelegate != null && tmpSinkHelper.m_DeletedDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -501,6 +527,7 @@ namespace IxdeVik
 					}
 				}
 			}
+		}
 		}
 		
 
@@ -512,9 +539,33 @@ namespace IxdeVik
 			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)a, false);
 		}
 
+		/// <summary>
+		/// Detaches every sink still advised and releases the connection point; runs from Dispose,
+		/// or from the finalizer when Dispose was not called.
+		/// </summary>
+		private void UnadviseAll()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IDatabaseEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+		}
+
+		~IDatabaseEvents_EventProvider()
+		{
+			UnadviseAll();
+		}
+
 		public void Dispose()
 		{
-			Finalize();
+			UnadviseAll();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -104,4 +104,23 @@ namespace IxdeVik
         [DispId(0x23), MethodImpl(MethodImplOptions.InternalCall)]
         void Export([In, MarshalAs(UnmanagedType.Struct)] object src, [In, MarshalAs(UnmanagedType.BStr)] string path, [In] uint nFlags=0, [In] int parent=0);
     }
+
+    /// <summary>
+    /// Coclass interface of the tool database server, created as ApplicationClass.
+    /// </summary>
+    [ComImport]
+    [Guid("7BBB4F65-92FC-4C75-AF27-39821CB74002")]
+    [CoClass(typeof(ApplicationClass))]
+    public interface Application : IApplication
+    {
+    }
+
+    /// <summary>
+    /// Version of the tool database server; callers check it against kMajorVersion/kMinorVersion.
+    /// </summary>
+    public interface IVersion
+    {
+        int MajorVersion { get; }
+        int MinorVersion { get; }
+    }
 }

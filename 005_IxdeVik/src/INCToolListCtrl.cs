@@ -117,4 +117,19 @@ namespace IxdeVik
     [ComVisible(false)]
     public delegate void INCToolListCtrlEvents_ContextMenuCmdEventHandler(
         [In] uint cmdId);
+
+    /// <summary>
+    /// The .NET events of the tool list control, raised through INCToolListCtrlEvents_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(INCToolListCtrlEvents), typeof(INCToolListCtrlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface INCToolListCtrlEvents_Event
+    {
+        event INCToolListCtrlEvents_ContextMenuCreatingEventHandler ContextMenuCreating;
+        event INCToolListCtrlEvents_ContextMenuCmdEventHandler ContextMenuCmd;
+        event INCToolListCtrlEvents_SelectionChangedEventHandler SelectionChanged;
+        event INCToolListCtrlEvents_EditStartingEventHandler EditStarting;
+        event INCToolListCtrlEvents_StartExternalDbBrowserEventHandler StartExternalDbBrowser;
+    }
 }

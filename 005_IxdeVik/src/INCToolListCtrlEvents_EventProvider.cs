@@ -45,7 +45,9 @@ namespace IxdeVik
 		#endregion
 		
 		#region Methods
-		public void add_ContextMenuCreating ( INCToolListCtrlEvents_ContextMenuCreatingEventHandler handler_ )
+		public event INCToolListCtrlEvents_ContextMenuCreatingEventHandler ContextMenuCreating
+		{
+		add
 		{
 			// lockTaken is set only if Monitor.Enter actually acquired the lock, so finally never
 			// exits a monitor this thread does not hold.
@@ -71,7 +73,7 @@ namespace IxdeVik
 				
 				// Only this event's delegate is set on the sink. Its other delegate fields stay
 				// null, which the null checks in the remove methods rely on.
-				eventSinkHelper.m_ContextMenuCreatingDelegate = handler_;
+				eventSinkHelper.m_ContextMenuCreatingDelegate = value;
 				m_aEventSinkHelpers.Add ( eventSinkHelper );
 			}
 			finally
@@ -81,7 +83,7 @@ namespace IxdeVik
 			}
 		}
 		
-		public void remove_ContextMenuCreating ( INCToolListCtrlEvents_ContextMenuCreatingEventHandler handler_ )
+		remove
 		{
 			try
 			{
@@ -97,7 +99,7 @@ namespace IxdeVik
 						// Delegate equality compares target and method. Only the first matching
 						// sink is removed, so a handler added twice needs two removes. A handler
 						// that was never added leaves everything unchanged.
-						if ( eventSinkHelper.m_ContextMenuCreatingDelegate != null && eventSinkHelper.m_ContextMenuCreatingDelegate.Equals ( handler_ ) )
+						if ( eventSinkHelper.m_ContextMenuCreatingDelegate != null && eventSinkHelper.m_ContextMenuCreatingDelegate.Equals ( value ) )
 						{
 							// The sink is dropped from the list before Unadvise. If Unadvise
 							// throws, the entry is already gone, and the finally block still
@@ -126,8 +128,11 @@ namespace IxdeVik
 				System.Threading.Monitor.Exit ( this );
 			}
 		}
+		}
 		
-		public void add_ContextMenuCmd ( INCToolListCtrlEvents_ContextMenuCmdEventHandler handler_ )
+		public event INCToolListCtrlEvents_ContextMenuCmdEventHandler ContextMenuCmd
+		{
+		add
 		{
 			bool lockTaken = false;
 			try
@@ -142,7 +147,7 @@ namespace IxdeVik
 				m_ConnectionPoint.Advise ( eventSinkHelper, out cookie );
 				eventSinkHelper.m_dwCookie = cookie;
 				
-				eventSinkHelper.m_ContextMenuCmdDelegate = handler_;
+				eventSinkHelper.m_ContextMenuCmdDelegate = value;
 				m_aEventSinkHelpers.Add ( eventSinkHelper );
 			}
 			finally
@@ -152,7 +157,7 @@ namespace IxdeVik
 			}
 		}
 		
-		public void remove_ContextMenuCmd ( INCToolListCtrlEvents_ContextMenuCmdEventHandler handler_ )
+		remove
 		{
 			try
 			{
@@ -163,7 +168,7 @@ namespace IxdeVik
 					for ( int i = 0; i < length; i++ )
 					{
 						INCToolListCtrlEvents_SinkHelper eventSinkHelper = ( INCToolListCtrlEvents_SinkHelper ) m_aEventSinkHelpers [ i ];
-						if ( eventSinkHelper.m_ContextMenuCmdDelegate != null && eventSinkHelper.m_ContextMenuCmdDelegate.Equals ( handler_ ) )
+						if ( eventSinkHelper.m_ContextMenuCmdDelegate != null && eventSinkHelper.m_ContextMenuCmdDelegate.Equals ( value ) )
 						{
 							m_aEventSinkHelpers.RemoveAt ( i );
 							
@@ -185,8 +190,11 @@ namespace IxdeVik
 				System.Threading.Monitor.Exit ( this );
 			}
 		}
+		}
 		
-		public void add_SelectionChanged ( INCToolListCtrlEvents_SelectionChangedEventHandler handler_ )
+		public event INCToolListCtrlEvents_SelectionChangedEventHandler SelectionChanged
+		{
+		add
 		{
 			bool lockTaken = false;
 			try
@@ -201,7 +209,7 @@ namespace IxdeVik
 				m_ConnectionPoint.Advise ( eventSinkHelper, out cookie );
 				eventSinkHelper.m_dwCookie = cookie;
 				
-				eventSinkHelper.m_SelectionChangedDelegate = handler_;
+				eventSinkHelper.m_SelectionChangedDelegate = value;
 				m_aEventSinkHelpers.Add ( eventSinkHelper );
 			}
 			finally
@@ -211,7 +219,7 @@ namespace IxdeVik
 			}
 		}
 		
-		public void remove_SelectionChanged ( INCToolListCtrlEvents_SelectionChangedEventHandler handler_ )
+		remove
 		{
 			try
 			{
@@ -222,7 +230,7 @@ namespace IxdeVik
 					for ( int i = 0; i < length; i++ )
 					{
 						INCToolListCtrlEvents_SinkHelper eventSinkHelper = ( INCToolListCtrlEvents_SinkHelper ) m_aEventSinkHelpers [ i ];
-						if ( eventSinkHelper.m_SelectionChangedDelegate != null && eventSinkHelper.m_SelectionChangedDelegate.Equals ( handler_ ) )
+						if ( eventSinkHelper.m_SelectionChangedDelegate != null && eventSinkHelper.m_SelectionChangedDelegate.Equals ( value ) )
 						{
 							m_aEventSinkHelpers.RemoveAt ( i );
 							
@@ -244,8 +252,11 @@ namespace IxdeVik
 				System.Threading.Monitor.Exit ( this );
 			}
 		}
+		}
 		
-		public void add_EditStarting ( INCToolListCtrlEvents_EditStartingEventHandler handler_ )
+		public event INCToolListCtrlEvents_EditStartingEventHandler EditStarting
+		{
+		add
 		{
 			bool lockTaken = false;
 			try
@@ -260,7 +271,7 @@ namespace IxdeVik
 				m_ConnectionPoint.Advise ( eventSinkHelper, out cookie );
 				eventSinkHelper.m_dwCookie = cookie;
 				
-				eventSinkHelper.m_EditStartingDelegate = handler_;
+				eventSinkHelper.m_EditStartingDelegate = value;
 				m_aEventSinkHelpers.Add ( eventSinkHelper );
 			}
 			finally
@@ -270,7 +281,7 @@ namespace IxdeVik
 			}
 		}
 		
-		public void remove_EditStarting ( INCToolListCtrlEvents_EditStartingEventHandler handler_ )
+		remove
 		{
 			try
 			{
@@ -281,7 +292,7 @@ namespace IxdeVik
 					for ( int i = 0; i < length; i++ )
 					{
 						INCToolListCtrlEvents_SinkHelper eventSinkHelper = ( INCToolListCtrlEvents_SinkHelper ) m_aEventSinkHelpers [ i ];
-						if ( eventSinkHelper.m_EditStartingDelegate != null && eventSinkHelper.m_EditStartingDelegate.Equals ( handler_ ) )
+						if ( eventSinkHelper.m_EditStartingDelegate != null && eventSinkHelper.m_EditStartingDelegate.Equals ( value ) )
 						{
 							m_aEventSinkHelpers.RemoveAt ( i );
 							
@@ -303,8 +314,11 @@ namespace IxdeVik
 				System.Threading.Monitor.Exit ( this );
 			}
 		}
+		}
 		
-		public void add_StartExternalDbBrowser ( INCToolListCtrlEvents_StartExternalDbBrowserEventHandler handler_ )
+		public event INCToolListCtrlEvents_StartExternalDbBrowserEventHandler StartExternalDbBrowser
+		{
+		add
 		{
 			bool lockTaken = false;
 			try
@@ -319,7 +333,7 @@ namespace IxdeVik
 				m_ConnectionPoint.Advise ( eventSinkHelper, out cookie );
 				eventSinkHelper.m_dwCookie = cookie;
 				
-				eventSinkHelper.m_StartExternalDbBrowserDelegate = handler_;
+				eventSinkHelper.m_StartExternalDbBrowserDelegate = value;
 				m_aEventSinkHelpers.Add ( eventSinkHelper );
 			}
 			finally
@@ -329,7 +343,7 @@ namespace IxdeVik
 			}
 		}
 		
-		public void remove_StartExternalDbBrowser ( INCToolListCtrlEvents_StartExternalDbBrowserEventHandler handler_ )
+		remove
 		{
 			try
 			{
@@ -340,7 +354,7 @@ namespace IxdeVik
 					for ( int i = 0; i < length; i++ )
 					{
 						INCToolListCtrlEvents_SinkHelper eventSinkHelper = ( INCToolListCtrlEvents_SinkHelper ) m_aEventSinkHelpers [ i ];
-						if ( eventSinkHelper.m_StartExternalDbBrowserDelegate != null && eventSinkHelper.m_StartExternalDbBrowserDelegate.Equals ( handler_ ) )
+						if ( eventSinkHelper.m_StartExternalDbBrowserDelegate != null && eventSinkHelper.m_StartExternalDbBrowserDelegate.Equals ( value ) )
 						{
 							m_aEventSinkHelpers.RemoveAt ( i );
 							
@@ -361,6 +375,7 @@ namespace IxdeVik
 			{
 				System.Threading.Monitor.Exit ( this );
 			}
+		}
 		}
 		#endregion
 		
@@ -377,12 +392,36 @@ namespace IxdeVik
 		
 		#region IDisposable Members
 		/// <summary>
+		/// Detaches every sink still advised and releases the connection point; runs from Dispose,
+		/// or from the finalizer when Dispose was not called.
+		/// </summary>
+		private void UnadviseAll()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (INCToolListCtrlEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+		}
+
+		~INCToolListCtrlEvents_EventProvider()
+		{
+			UnadviseAll();
+		}
+
+		/// <summary>
 		/// Suppresses finalization once the teardown has run, so it is not repeated by the
 		/// finalizer.
 		/// </summary>
 		public void Dispose ( )
 		{
-			Finalize ( );
+			UnadviseAll();
 			GC.SuppressFinalize ( this );
 		}
 		#endregion

@@ -39,10 +39,11 @@ namespace IxdeVik
 
 		/// <summary>
 		/// The arrays and the string are forwarded as out, so the handler must assign all three and
-		/// cannot read the control's values. With no handler they return unchanged.
+		/// cannot read the control's values. With no handler they return null.
 		/// </summary>
-		public void EditStarting(INCTool a, ref string[] b, ref string[] c, ref string d)
+		public void EditStarting(INCTool a, out string[] b, out string[] c, out string d)
 		{
+			b = null; c = null; d = null;
 			if (m_EditStartingDelegate != null)
 				m_EditStartingDelegate(a, out b, out c, out d);
 		}
@@ -50,8 +51,9 @@ namespace IxdeVik
 		/// <summary>
 		/// a is forwarded as out and must be set by the handler.
 		/// </summary>
-		public void StartExternalDbBrowser(ref bool a)
+		public void StartExternalDbBrowser(out bool a)
 		{
+			a = false;
 			if (m_StartExternalDbBrowserDelegate != null)
 				m_StartExternalDbBrowserDelegate(out a);
 		}

@@ -212,4 +212,12 @@ namespace IxdeVik
         [DispId(50)]
         void Update();
     }
+
+    /// <summary>
+    /// Server objects that the declarations above pass through only as types.
+    /// </summary>
+    public interface IMessageObserver { }
+    public interface IMenu { }
+    public interface IMaterial { }
+    public interface ITurningSetups { }
 }

@@ -1,6 +1,62 @@
 using System;
 
 namespace IxdeVik {
+public enum ImageType : int
+{
+   kImageTypeBmp = 0,
+   kImageTypePng = 1,
+   kImageTypeEmf = 2,
+   kImageTypeGif = 3,
+   kImageTypeJpg = 4
+};
+
+public enum InsertMountingDirection : int
+{
+   kInsertMountingDirectionUnknown = 0,
+   kInsertMountingDirectionLeft = 1,
+   kInsertMountingDirectionRight = 2,
+   kInsertMountingDirectionTip = 3,
+   kInsertMountingDirectionWithAngle = 4,
+   kInsertMountingDirectionInverse = 5
+};
+
+public enum MeasurementSystem : int
+{
+   kMeasurementSystemUnknown = 0,
+   kMeasurementSystemMetric = 1,
+   kMeasurementSystemInch = 2
+};
+
+public enum ObjectType : int
+{
+   kObjectTypeUnknown = 0,
+   kObjectTypeNCTool = 1,
+   kObjectTypeTool = 2,
+   kObjectTypeHolder = 3,
+   kObjectTypeExtension = 4,
+   kObjectTypeHead = 5,
+   kObjectTypeDepotItem = 6,
+   kObjectTypeInsert = 7,
+   kObjectTypeToolHolder = 8
+};
+
+public enum PolylinePointType : int
+{
+   kPolylinePointTypeUnknown = 0,
+   kPolylinePointTypeMoveTo = 1,
+   kPolylinePointTypeLineTo = 2,
+   kPolylinePointTypeCenter = 3,
+   kPolylinePointTypeArcCCW = 4,
+   kPolylinePointTypeArcCW = 5
+};
+
+public enum QueryConditionBracket : int
+{
+   kQueryConditionBracketUnknown = 0,
+   kQueryConditionBracketOpen = 1,
+   kQueryConditionBracketClose = 2
+};
+
 public enum QueryConditionConnector : int
 {
    kQueryConditionConnectorUnknown = 0,

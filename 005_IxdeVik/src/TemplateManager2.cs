@@ -89,6 +89,34 @@ namespace IxdeVik
     [ComVisible(false)]
     public delegate void IDatabaseEvents_TransactionStartedEventHandler();
 
+    /// <summary>
+    /// The .NET events of a database; DatabaseClass raises them through IDatabaseEvents_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(IDatabaseEvents), typeof(IDatabaseEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IDatabaseEvents_Event
+    {
+        event IDatabaseEvents_TransactionStartedEventHandler TransactionStarted;
+        event IDatabaseEvents_TransactionEndedEventHandler TransactionEnded;
+        event IDatabaseEvents_PreSaveEventHandler PreSave;
+        event IDatabaseEvents_PostSaveEventHandler PostSave;
+        event IDatabaseEvents_SavedEventHandler Saved;
+        event IDatabaseEvents_PreDeleteEventHandler PreDelete;
+        event IDatabaseEvents_PostDeleteEventHandler PostDelete;
+        event IDatabaseEvents_DeletedEventHandler Deleted;
+    }
+
+    /// <summary>
+    /// Coclass interface of the database: IDatabase plus its events, created as DatabaseClass.
+    /// </summary>
+    [ComImport]
+    [Guid("E60E0F6D-7F64-4C4D-9A36-5DCB8DED77AA")]
+    [CoClass(typeof(DatabaseClass))]
+    public interface Database : IDatabase, IDatabaseEvents_Event
+    {
+    }
+
 
     /// <summary>
     /// Dual interface: early-bound callers go through the vtable. Members must stay in type-library
