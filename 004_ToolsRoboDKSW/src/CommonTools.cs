@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using SolidWorks.Interop.sldworks;
 using System.IO;
+using RoboDk;
 
 namespace ToolsRoboDKSW
 {
@@ -188,16 +189,19 @@ namespace ToolsRoboDKSW
                 }
                 else
                 {
+                    // The closest point is the point projected along the plane's normal (its local
+                    // Z axis turned by the plane transform) onto the plane through its origin.
                     SolidWorks.Interop.sldworks.MathTransform tf_plane = plane.Transform;
-                    SolidWorks.Interop.sldworks.MathPoint point2 = (SolidWorks.Interop.sldworks.MathPoint)point.MultiplyTransform(tf_plane);
-                    xyz = point2.ArrayData;
+                    double[] origin = ((SolidWorks.Interop.sldworks.MathPoint)swMathUtility.CreatePoint(new double[] { 0, 0, 0 })).MultiplyTransform(tf_plane).ArrayData;
+                    double[] n = swMathUtility.CreateVector(new double[] { 0, 0, 1 }).MultiplyTransform(tf_plane).ArrayData;
+                    double h = (point.ArrayData[0] - origin[0]) * n[0] + (point.ArrayData[1] - origin[1]) * n[1] + (point.ArrayData[2] - origin[2]) * n[2];
+                    xyz = new double[] { point.ArrayData[0] - h * n[0], point.ArrayData[1] - h * n[1], point.ArrayData[2] - h * n[2] };
                 }
 
                 double[] xyz_diff = { point.ArrayData[0] - xyz[0], point.ArrayData[1] - xyz[1], point.ArrayData[2] - xyz[2] };
                 SolidWorks.Interop.sldworks.MathVector axis_vect = swMathUtility.CreateVector(xyz_diff);
-                // Distance is scaled by OPTS.Scale, which must use the same units as
-                // NormalCalcToleranceMM or the band will be wrong.
-                double new_dist = axis_vect.GetLength() * OPTS.Scale;
+                // Model metres to mm, scaled by OPTS.Scale, to compare with NormalCalcToleranceMM.
+                double new_dist = axis_vect.GetLength() * 1000 * OPTS.Scale;
 
                 if (new_dist < dist_min)
                 {
@@ -582,7 +586,7 @@ namespace ToolsRoboDKSW
         {
             // Below the generate/update level, only the geometry is sent and the user is told to
             // update by hand.
-            if (opt.UpdateLevel >= StatusUpdate.UPDATE_GEN_UPDATE)
+            if (opt.UpdateLevel >= StatusUpdate.UPDATE)
             {
                 if (!ItemValid(item_mill))
                 {

@@ -67,7 +67,7 @@ namespace RoboDk
         /// <summary>The stand-in simulator program is the one built beside this assembly.</summary>
         public static string RoboDKInstallPath()
         {
-            return Path.Combine(Path.GetDirectoryName(typeof(RoboDK).Assembly.Location), "RoboDK.exe");
+            return Path.Combine(Path.GetDirectoryName(typeof(RoboDK).Assembly.Location), "RoboDkSimulator.exe");
         }
 
         public static bool RoboDKInstallFound()
@@ -123,9 +123,10 @@ namespace RoboDk
             return node == null ? "the station" : "'" + node.Name + "'";
         }
 
+        /// <summary>The item of that name and type; an empty name gives the first item of the type.</summary>
         public Item getItem(string name, int itemtype = -1)
         {
-            return Wrap(Station.FirstOrDefault(n => n.Name == name && (itemtype < 0 || n.Type == itemtype)));
+            return Wrap(Station.FirstOrDefault(n => (name.Length == 0 || n.Name == name) && (itemtype < 0 || n.Type == itemtype)));
         }
 
         /// <summary>
@@ -192,8 +193,9 @@ namespace RoboDk
                 for (int r = 0; r < points.rows; r++) column[r] = points[r, c];
                 obj.Points.Add(column);
             }
-            Log(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} '{1}' {2}x{3} under {4}{5}", call, obj.Name, points.rows, points.cols, Under(obj.Parent),
-                points.cols > 0 ? string.Format(System.Globalization.CultureInfo.InvariantCulture, ", first ({0:0.###}, {1:0.###}, {2:0.###})", points[0, 0], points[1, 0], points[2, 0]) : ""));
+            Log(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} '{1}' {2}x{3} under {4}{5}{6}", call, obj.Name, points.rows, points.cols, Under(obj.Parent),
+                points.cols > 0 ? string.Format(System.Globalization.CultureInfo.InvariantCulture, ", first ({0:0.###}, {1:0.###}, {2:0.###})", points[0, 0], points[1, 0], points[2, 0]) : "",
+                points.cols > 0 && points.rows >= 6 ? string.Format(System.Globalization.CultureInfo.InvariantCulture, " normal ({0:0.###}, {1:0.###}, {2:0.###})", points[3, 0], points[4, 0], points[5, 0]) : ""));
             return Wrap(obj);
         }
 
