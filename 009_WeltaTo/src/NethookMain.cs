@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Diagnostics;
 using System.IO;
+using RoboDk;
 using Mastercam.App;
 using Mastercam.App.Types;
 using Mastercam.IO;
@@ -230,8 +231,7 @@ namespace WeltaTo
                
             int nSuccess = 0;
             int nFail = 0;
-            int i = 0;
-            if (GivenOperations.Length != 0)
+            for (int i = 0; i < GivenOperations.Length; i++)
             {
                 Operation operation = GivenOperations[i];
                 String PathOutput = PathOutput1;

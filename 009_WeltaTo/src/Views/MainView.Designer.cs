@@ -280,6 +280,7 @@ namespace WeltaTo.Views {
             this.MinimumSize = new System.Drawing.Size(450, 315);
             this.Name = "MainView";
             this.Load += new System.EventHandler(this.MainView_Load_1);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainView_KeyDown);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
