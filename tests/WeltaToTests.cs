@@ -59,11 +59,13 @@ namespace Tests
         {
             var key = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64).CreateSubKey(@"SOFTWARE\RoboDK");
             key.SetValue("INSTDIR", _dir);
-            string printed = "";
             // The download page opens through Process.Start(url), which Mono cannot do on every machine.
-            try { printed = Simulator.Capture(() => Assert.Equal(MCamReturn.NoErrors, _addin.Init(0))); }
-            catch (System.ComponentModel.Win32Exception) { printed = "RoboDK - Warning"; }
-            Assert.Contains("RoboDK - Warning", printed);
+            string printed = Simulator.Capture(() =>
+            {
+                try { Assert.Equal(MCamReturn.NoErrors, _addin.Init(0)); }
+                catch (System.ComponentModel.Win32Exception) { }
+            });
+            Assert.Contains("RoboDK - Warning: RoboDK not detected.", printed);
 
             Directory.CreateDirectory(Path.Combine(_dir, "bin"));
             File.WriteAllText(Path.Combine(_dir, "bin", "RoboDK.exe"), "");
