@@ -211,13 +211,11 @@ namespace RoboDk
         {
             readonly RoboDK _rdk;
             readonly long _ptr;
-            readonly int _type;
 
             public Item(RoboDK connection, long ptr = 0, int itemtype = -1)
             {
                 _rdk = connection;
                 _ptr = ptr;
-                _type = itemtype;
             }
 
             internal Node Node

@@ -33,10 +33,7 @@ namespace VXelementsApi
 
         public VXelementsException(Cause cause) : base(cause.ToString())
         {
-            Reason = cause;
         }
-
-        public Cause Reason { get; }
     }
 
     /// <summary>A server-side event: clients add their invokers, the server calls them.</summary>
