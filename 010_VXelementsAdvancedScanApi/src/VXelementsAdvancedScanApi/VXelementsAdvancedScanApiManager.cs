@@ -235,7 +235,7 @@ namespace VXelementsAdvancedScanApi
                 lpServerSinkProv.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Full;
 
                 mpChannel = new IpcChannel(loChannelprop, lpClientSinkProv, lpServerSinkProv);
-                ChannelServices.RegisterChannel(mpChannel, true);
+                ChannelServices.RegisterChannel(mpChannel, false);
 
                 try
                 {

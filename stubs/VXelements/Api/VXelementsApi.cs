@@ -36,9 +36,37 @@ namespace VXelementsApi
         }
     }
 
+    public delegate void VXeventHandler();
+
     /// <summary>A server-side event: clients add their invokers, the server calls them.</summary>
     public class VXevent : MarshalByRefObject
     {
+        private readonly System.Collections.Generic.List<VXeventInvoker> mInvokers = new System.Collections.Generic.List<VXeventInvoker>();
+
+        public void Add(VXeventInvoker Invoker) { lock (mInvokers) mInvokers.Add(Invoker); }
+
+        public void Remove(VXeventInvoker Invoker) { lock (mInvokers) mInvokers.Remove(Invoker); }
+
+        public void Raise()
+        {
+            VXeventInvoker[] invokers;
+            lock (mInvokers) invokers = mInvokers.ToArray();
+            foreach (VXeventInvoker invoker in invokers)
+                invoker.op_FunctionCall();
+        }
+
+        public override object InitializeLifetimeService() => null;
+    }
+
+    /// <summary>The client's side of a VXevent: the server calls it back over the client's channel.</summary>
+    public class VXeventInvoker : MarshalByRefObject
+    {
+        private readonly VXeventHandler mHandler;
+
+        public VXeventInvoker(VXeventHandler EventHandler) => mHandler = EventHandler;
+
+        public void op_FunctionCall() => mHandler();
+
         public override object InitializeLifetimeService() => null;
     }
 }
@@ -55,15 +83,51 @@ namespace VXelementsApi.Tracker
 
 namespace VXelementsApi.Types
 {
-    public interface IPose3d { }
+    /// <summary>A position (mm) and orientation (degrees about X, Y, Z).</summary>
+    public interface IPose3d
+    {
+        double X { get; }
+        double Y { get; }
+        double Z { get; }
+        double Rx { get; }
+        double Ry { get; }
+        double Rz { get; }
+    }
 
-    public enum ScanMode { }
+    [Serializable]
+    public class Pose3d : IPose3d
+    {
+        public Pose3d(double x, double y, double z, double rx, double ry, double rz)
+        {
+            X = x; Y = y; Z = z; Rx = rx; Ry = ry; Rz = rz;
+        }
 
-    public enum FileFormat { }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public double Rx { get; }
+        public double Ry { get; }
+        public double Rz { get; }
 
-    public interface ITriangleModel { }
+        public override string ToString() => $"({X:0.###}, {Y:0.###}, {Z:0.###}; {Rx:0.###}, {Ry:0.###}, {Rz:0.###})";
+    }
 
-    public interface IPointsModel { }
+    public enum ScanMode { Surface, Points }
 
-    public interface IPositioningTargets { }
+    public enum FileFormat { Stl }
+
+    public interface ITriangleModel
+    {
+        int TriangleCount { get; }
+    }
+
+    public interface IPointsModel
+    {
+        int PointCount { get; }
+    }
+
+    public interface IPositioningTargets
+    {
+        IPose3d Position { get; }
+    }
 }
