@@ -607,7 +607,7 @@ namespace valsaTo
 
                     IxdeVik.INCTools NCTools_local = null;
                     // Values are requested in metric units. Only the first match is used below.
-                    database.GetNCTools(ref NCTools_local, query, Type.Missing, IxdeVik.MeasurementSystem.msMetric, (uint)IxdeVik.NCToolPropFlags.tpNewFlags);
+                    database.GetNCTools(out NCTools_local, query, Type.Missing, IxdeVik.MeasurementSystem.kMeasurementSystemMetric, (uint)IxdeVik.GetNCToolsFlags.kGetNCToolsFlagsDefault);
                     if (NCTools_local == null)
                     {
                         AddListMessage("Failed to get NCTools.");
@@ -634,7 +634,7 @@ namespace valsaTo
                         return;
                     }
 
-                    IxdeVik.IMillingTool tool = (IxdeVik.IMillingTool)t;
+                    IxdeVik.IMillingTool tool = t as IxdeVik.IMillingTool;
                     if (tool == null)
                     {
                         AddListMessage("Given tool is not a milling tool.");
@@ -651,17 +651,17 @@ namespace valsaTo
                     // Point indices start at 0, but the listing numbers them from 1.
                     for (uint i = 0; i < toolContour.Count; ++i)
                     {
-                        IxdeVik.PolylinePointType pointType = IxdeVik.PolylinePointType.pptUnknown; double x = 0.0; double y = 0.0; uint flags = 0;
-                        toolContour.GetPoint(i, ref pointType, ref x, ref y, ref flags);
+                        IxdeVik.PolylinePointType pointType = IxdeVik.PolylinePointType.kPolylinePointTypeUnknown; double x = 0.0; double y = 0.0; uint flags = 0;
+                        toolContour.GetPoint(i, out pointType, out x, out y, out flags);
 
                         string pointTypeString = "<unknown>";
                         switch (pointType)
                         {
-                            case IxdeVik.PolylinePointType.pptMoveTo: pointTypeString = "moveTo"; break;
-                            case IxdeVik.PolylinePointType.pptLineTo: pointTypeString = "lineTo"; break;
-                            case IxdeVik.PolylinePointType.pptArcCenter: pointTypeString = "center"; break;
-                            case IxdeVik.PolylinePointType.pptArcNegative: pointTypeString = "arc-"; break;
-                            case IxdeVik.PolylinePointType.pptArcPositive: pointTypeString = "arc+"; break;
+                            case IxdeVik.PolylinePointType.kPolylinePointTypeMoveTo: pointTypeString = "moveTo"; break;
+                            case IxdeVik.PolylinePointType.kPolylinePointTypeLineTo: pointTypeString = "lineTo"; break;
+                            case IxdeVik.PolylinePointType.kPolylinePointTypeCenter: pointTypeString = "center"; break;
+                            case IxdeVik.PolylinePointType.kPolylinePointTypeArcCW: pointTypeString = "arc-"; break;
+                            case IxdeVik.PolylinePointType.kPolylinePointTypeArcCCW: pointTypeString = "arc+"; break;
                         }
 
                         string flagsString = "";
