@@ -12,6 +12,7 @@ using stdole;
 using System.Drawing;
 using Microsoft.Win32;
 using DalvoVan.Forms;
+using RoboDk;
 
 
 
@@ -553,6 +554,11 @@ namespace DalvoVan {
             // Read after the post-process command returns. The value differs from the temporary
             // post name only if the post dialog saved a different one.
             bool completed = GetRegistryPP("pst path", RegistryValueKind.String).ToString() != new_post;
+            //==========
+            //put everything back the way it was, before any of the returns below
+            SetRegistryPP("pst path", path_pst, RegistryValueKind.String);
+            SetRegistryPP("open in editor", open_editor, RegistryValueKind.String);
+            SetRegistryPP("program name", name_prog, RegistryValueKind.String);
             if (inv_output_folder == null || inv_program_name == null) return;
 
             // The toolpath is expected as an .apt file named after the program in the output
@@ -575,12 +581,6 @@ namespace DalvoVan {
             if (System.IO.File.GetLastWriteTime(filenamepath).CompareTo(programCreatedDateTime) < 0) {
                 return;
             }
-
-            //==========
-            //at the end put everything back the way it was
-            SetRegistryPP("pst path", path_pst, RegistryValueKind.String);
-            SetRegistryPP("open in editor", open_editor, RegistryValueKind.String);
-            SetRegistryPP("program name", name_prog, RegistryValueKind.String);
 
             string vPath = System.IO.Path.GetFileNameWithoutExtension(i_inventorDocument.DisplayName);
             // Copies the output to the temp folder under the document name, keeping the .apt
@@ -892,7 +892,7 @@ namespace DalvoVan {
                 pts_now = CommonTools.Convert_Curve_2_MatPts_CM(OPTS, evaluator);
 
             }
-            else if (objType == ObjectTypeEnum.kSketchEquationCurve3DProxyObject ||
+            else if (objType == ObjectTypeEnum.kSketchEquationCurve3DObject ||
                 objType == ObjectTypeEnum.kSketchEquationCurve3DProxyObject) {
                 evaluator = ((Inventor.SketchEquationCurve3D)selectedObj).Geometry.Evaluator;
                 pts_now = CommonTools.Convert_Curve_2_MatPts_CM(OPTS, evaluator);
@@ -1040,7 +1040,7 @@ namespace DalvoVan {
             else if (CurrentCMD == AUTOSETUP ) {
                 // Auto setup always sends the model first, then the curves if any were picked, or
                 // else the points. Curves win when both exist.
-                LoadModelToRoboDK(OPTS, i_inventorDocument);
+                in_out_model_item = LoadModelToRoboDK(OPTS, i_inventorDocument);
                 //==== set 3D view to view all objects and show RoboDK
                 if (in_out_model_item != null) {
                     in_out_model_item.RDK().FitAll();
@@ -1175,7 +1175,33 @@ namespace DalvoVan {
             public static stdole.IPictureDisp ImageToPictureDisp(System.Drawing.Image image) {
                 // GetIPictureDispFromPicture is a protected member of AxHost, and this subclass
                 // exists only to reach it.
-                return (IPictureDisp)GetIPictureDispFromPicture(image);
+                try {
+                    return (IPictureDisp)GetIPictureDispFromPicture(image);
+                }
+                catch (NotImplementedException) {
+                    // Mono has no OLE pictures: the image is handed on as a bitmap picture of our own.
+                    return new BitmapPicture(image);
+                }
+            }
+
+            /// <summary>
+            /// A bitmap picture (PICTYPE_BITMAP) over a GDI bitmap of the image; sizes in HIMETRIC.
+            /// </summary>
+            private class BitmapPicture : IPictureDisp {
+                private readonly System.Drawing.Image _image;
+                private readonly IntPtr _hBitmap;
+
+                public BitmapPicture(System.Drawing.Image image) {
+                    _image = image;
+                    _hBitmap = new Bitmap(image).GetHbitmap();
+                }
+
+                public int Handle => _hBitmap.ToInt32();
+                public int hPal { get => 0; set { } }
+                public short Type => 1;
+                public int Width => _image.Width * 2540 / 96;
+                public int Height => _image.Height * 2540 / 96;
+                public void Render(int hdc, int x, int y, int cx, int cy, int xSrc, int ySrc, int cxSrc, int cySrc, IntPtr prcWBounds) => throw new NotSupportedException();
             }
         }
     }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ToolsRoboDKAI;
 using InvAddIn;
+using RoboDk;
 
 namespace DalvoVan.Forms
 {
