@@ -1,4 +1,5 @@
 using System;
+using RoboDk;
 using System.Collections.Generic;
 using System.IO;
 using SolidEdgeFrameworkSupport;
@@ -6,8 +7,6 @@ using SolidEdgePart;
 using SolidEdgeAssembly;
 using SolidEdgeFramework;
 using System.Diagnostics;
-using Microsoft.VisualStudio.OLE.Interop;
-using VBIDE;
 using SolidEdgeGeometry;
 
 namespace BriroLin

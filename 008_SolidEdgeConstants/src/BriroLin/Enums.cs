@@ -17,6 +17,8 @@ namespace BriroLin
         UPDATE,
         UPDATE_SIMULATE,
         UPDATE_GENERATE,
-        UPDATE_SEND
+        UPDATE_SEND,
+        /// <summary>The lowest level that updates the program: the same as UPDATE.</summary>
+        UPDATE_MINIMUM = UPDATE
     }
 }

@@ -654,7 +654,7 @@ namespace TelraZo
                 OPTS = new Options(CompType.FROM_FILE, document);
             }
             OPTS.Type = CompType.FROM_FILE;
-            RoboDK.Item item = CommonTools.Part_2_RoboDK(OPTS, document, ref pitch, ref progname, addToTop: false);
+            RoboDK.Item item = CommonTools.Part_2_RoboDK(OPTS, document, ref pitch, ref progname, show_robodk: false);
         }
         private void RoboDK_LoadPoints()
         {
@@ -698,10 +698,9 @@ namespace TelraZo
             OPTS.Type = CompType.UNSET;
 
             RensaRo.Forms.FormSettings form1 = new RensaRo.Forms.FormSettings(OPTS);
-            // Settings are saved before the dialog opens, so this save captures the values as they
-            // were before any edits in the form.
-            OPTS.SaveSettings();
             form1.ShowDialog();
+            // Saved once the dialog is closed, so the edits kept with OK are stored.
+            OPTS.SaveSettings();
         }
 
         private void RoboDK_Done()

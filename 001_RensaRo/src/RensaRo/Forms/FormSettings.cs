@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using BriroLin;
+using RoboDk;
 
 namespace RensaRo.Forms
 {

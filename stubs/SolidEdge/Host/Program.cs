@@ -1,0 +1,130 @@
+// Host runner standing in for Solid Edge: it opens the part file, creates the add-in named on the
+// command line (TelraZo or RensaRo) from the add-ins assembly, connects it to the part environment,
+// shows the document's EdgeBar, does the actions given in order, then removes the pages and
+// disconnects it:
+//   command:ID      a click on the ribbon command ID (as the ribbon lines print them); a disabled
+//                   command does nothing
+//   pick:KIND:N     a click on the part's N-th vertex|edge|face|sketchline while a command picks
+//   enter | esc     the Enter key | the Esc key (ends the running command)
+//   register | unregister   the add-in's COM registration, as regasm would call it
+// Words after a command that opens a dialog are what the user does in it: click:CONTROL,
+// check:CONTROL, select:CONTROL=INDEX, text:CONTROL=VALUE; it is closed when they are done. Message
+// boxes are printed and closed.
+//   mono SolidEdgeHost.exe part.txt TelraZo command:2 pick:vertex:1 pick:face:1 command:5
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SolidEdgeFramework;
+using SolidEdgeStandIn;
+
+public static class Program
+{
+    static readonly Queue<string> DialogActions = new Queue<string>();
+
+    [STAThread]
+    static int Main(string[] args)
+    {
+        var application = new SolidEdgeStandIn.Application();
+        PartDocument document = application.Open(args[0]);
+        Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolidEdgeAddIns.dll"));
+        Type type = assembly.GetTypes().Single(t => t.Namespace == args[1] && typeof(ISolidEdgeAddIn).IsAssignableFrom(t));
+        var addInObject = new SolidEdgeStandIn.AddIn(type.GetCustomAttribute<ProgIdAttribute>()?.Value ?? type.FullName);
+        var addin = (ISolidEdgeAddIn)Activator.CreateInstance(type);
+        Connect(application, document, addInObject, addin);
+
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (sender, e) => Act();
+        timer.Start();
+        for (int i = 2; i < args.Length; i++)
+        {
+            string[] words = args[i].Split(':');
+            if (words[0] == "command")
+            {
+                DialogActions.Clear();
+                for (int j = i + 1; j < args.Length && IsDialogAction(args[j]); j++) DialogActions.Enqueue(args[j]);
+                Command(addInObject, application, int.Parse(words[1]));
+            }
+            else if (words[0] == "pick") application.Pick(words[1], int.Parse(words[2]));
+            else if (words[0] == "enter") application.Key((short)Keys.Enter);
+            else if (words[0] == "esc") application.Escape();
+            else if (words[0] == "register" || words[0] == "unregister") Register(type, words[0] == "register");
+        }
+        Disconnect(document, addInObject, addin);
+        return 0;
+    }
+
+    public static void Connect(SolidEdgeStandIn.Application application, PartDocument document, SolidEdgeStandIn.AddIn addInObject, ISolidEdgeAddIn addin)
+    {
+        addin.OnConnection(application, SeConnectMode.seConnectAtStartup, addInObject);
+        var environment = (SolidEdgeFramework.Environment)application.Environments.Item("Part");
+        addin.OnConnectToEnvironment(environment.CATID, environment, true);
+        foreach (ISEAddInEdgeBarEventsEx sink in addInObject.Sinks<ISEAddInEdgeBarEventsEx>())
+            sink.AddPage(document);
+    }
+
+    public static void Disconnect(PartDocument document, SolidEdgeStandIn.AddIn addInObject, ISolidEdgeAddIn addin)
+    {
+        foreach (ISEAddInEdgeBarEventsEx sink in addInObject.Sinks<ISEAddInEdgeBarEventsEx>())
+            sink.RemovePage(document);
+        addin.OnDisconnection(SeDisconnectMode.seDisconnectAtShutdown);
+    }
+
+    /// <summary>A click on a ribbon command: Solid Edge first asks the add-in whether it is enabled.</summary>
+    public static void Command(SolidEdgeStandIn.AddIn addInObject, SolidEdgeStandIn.Application application, int id)
+    {
+        foreach (ISEAddInEventsEx2 sink in addInObject.Sinks<ISEAddInEventsEx2>())
+        {
+            int flags = 0, bitmap = 0;
+            sink.OnCommandUpdateUI(id, ShortCutMenuContextConstants.seShortCutForGraphicLocate, DocumentTypeConstants.igPartDocument, application.ActiveDocument, null, application.ActiveSelectSet, ref flags, out string text, ref bitmap);
+            if ((flags & 1) == 0)
+            {
+                Console.WriteLine($"[Solid Edge] command {id} '{addInObject.Commands[id]}' is disabled");
+                continue;
+            }
+            Console.WriteLine($"[Solid Edge] command {id} '{addInObject.Commands[id]}'");
+            sink.OnCommand(id, ShortCutMenuContextConstants.seShortCutForGraphicLocate, DocumentTypeConstants.igPartDocument, application.ActiveDocument, null, application.ActiveSelectSet);
+        }
+    }
+
+    /// <summary>Calls the add-in's COM (un)registration function as regasm would, and says what the registry holds.</summary>
+    public static void Register(Type type, bool register)
+    {
+        Type attribute = register ? typeof(ComRegisterFunctionAttribute) : typeof(ComUnregisterFunctionAttribute);
+        type.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Single(m => m.IsDefined(attribute)).Invoke(null, new object[] { type });
+        using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"CLSID\" + type.GUID.ToString("B")))
+            Console.WriteLine($"[Solid Edge] {type.FullName}: " + (key == null ? "not registered" : "registered, AutoConnect " + key.GetValue("AutoConnect") + ", categories " + string.Join(" ", key.OpenSubKey("Implemented Categories")?.GetSubKeyNames() ?? new string[0])));
+    }
+
+    static bool IsDialogAction(string action) => new[] { "click:", "check:", "select:", "text:" }.Any(action.StartsWith);
+
+    /// <summary>Prints and closes a message box, or does the next user action in the open dialog,
+    /// or closes it when there is none.</summary>
+    static void Act()
+    {
+        Form form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+        if (form == null) return;
+        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+        if (text != null || DialogActions.Count == 0)
+        {
+            if (text != null) Console.WriteLine("[message] " + ((string)text.GetValue(form)).Replace("\n", " / "));
+            form.Close();
+            return;
+        }
+        string action = DialogActions.Dequeue();
+        Console.WriteLine("[Solid Edge] user: " + action);
+        string what = action.Substring(action.IndexOf(':') + 1);
+        string name = what.Split('=')[0];
+        string value = what.Contains("=") ? what.Substring(what.IndexOf('=') + 1) : "";
+        Control control = form.Controls.Find(name, true).FirstOrDefault() ?? throw new ArgumentException("No control " + name + " in " + form.Name);
+        // a click may open another dialog: it runs from the message loop, so the timer goes on
+        if (action.StartsWith("click:")) form.BeginInvoke(new Action(((Button)control).PerformClick));
+        else if (action.StartsWith("check:")) ((CheckBox)control).Checked = !((CheckBox)control).Checked;
+        else if (action.StartsWith("select:")) ((ComboBox)control).SelectedIndex = int.Parse(value);
+        else control.Text = value;
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BriroLin;
+using Microsoft.Win32;
+using SolidEdgeFramework;
+using SolidEdgeStandIn;
+using TelraZo;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>008's add-in as the Solid Edge host runner joins it: a part file, ribbon commands, picks.</summary>
+    public class TelraZoTests : IDisposable
+    {
+        static readonly string SettingsFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "RoboDK", "SolidEdge.txt");
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "telrazo-" + Guid.NewGuid().ToString("N"));
+        readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
+        readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn("SolidEdgeCommunity.TelraZo");
+        readonly MyAddIn _addin = new MyAddIn();
+        readonly PartDocument _document;
+
+        public TelraZoTests()
+        {
+            Directory.CreateDirectory(_dir);
+            File.Delete(SettingsFile);
+            File.WriteAllText(Path.Combine(_dir, "part.txt"), "vertex 0 0 10\nvertex 100 0 10\nedge 10 10 10 90 10 10\nface 0 0 10 0 0 1\nface 100 0 0 1 0 0\nsketch 10\nsketchline 10 40 90 40\n");
+            _document = _application.Open(Path.Combine(_dir, "part.txt"));
+            Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
+        }
+
+        public void Dispose() => Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
+
+        static void Settings(StatusUpdate update) =>
+            new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile("SE"), NameRobot = "SE", UpdateLevel = update }.SaveSettings();
+
+        string Do(params string[] actions) => Simulator.Capture(() =>
+        {
+            foreach (string action in actions)
+            {
+                string[] words = action.Split(':');
+                if (words[0] == "pick") _application.Pick(words[1], int.Parse(words[2]));
+                else if (words[0] == "enter") _application.Key((short)Keys.Enter);
+                else if (words[0] == "esc") _application.Escape();
+                else Program.Command(_addInObject, _application, (int)Enum.Parse(typeof(MyCommandIds), action));
+            }
+        });
+
+        [Fact]
+        public void Connect_adds_the_commands_with_finish_disabled_until_picking_and_disconnect_detaches()
+        {
+            Assert.Equal(new[] { "Auto Setup", "Load Part", "Load Points", "Load Curves", "Settings", "Finish", "Cancel" }, _addInObject.Commands.Values);
+            Assert.Contains("'Finish' is disabled", Do("Finish"));
+            Assert.DoesNotContain("disabled", Do("LoadPoints", "Cancel"));
+            Assert.Contains("'Cancel' is disabled", Do("Cancel"));
+            Assert.NotNull(_addin.MyViewOverlay3D);
+            Assert.Single(_addInObject.Sinks<ISEAddInEventsEx2>());
+        }
+
+        [Fact]
+        public void Load_part_saves_an_iges_copy_and_loads_it()
+        {
+            string output = Do("LoadPart");
+            Assert.Contains("saved a copy as", output);
+            Assert.Contains("AddFile 'Part SE' from '", output);
+            Assert.Contains("Part SE.igs'", output);
+        }
+
+        [Fact]
+        public void Load_points_sends_the_picked_vertices_with_the_normal_of_the_closest_face()
+        {
+            Settings(StatusUpdate.UPDATE);
+            string output = Do("LoadPoints", "pick:vertex:1", "pick:vertex:2", "pick:face:2", "Finish");
+            Assert.Contains("AddPoints 'Points' 6x2 under the station, first (0, 0, 10) normal (1, 0, 0)", output);
+            Assert.Contains("Update 'Part SE Settings' robot 'SE'", output);
+            Assert.DoesNotContain("AddPoints", Do("LoadPoints", "pick:vertex:1", "esc", "Finish"));
+        }
+
+        [Fact]
+        public void Load_curves_sends_edges_and_sketch_lines_in_mm_and_enter_finishes()
+        {
+            Settings(StatusUpdate.UPDATE_SIMULATE);
+            string output = Do("LoadCurves", "pick:edge:1", "pick:sketchline:1", "enter");
+            Assert.Contains("AddCurve 'Curve' 3x2 under the station, first (10, 10, 10)", output);
+            Assert.Contains("AddCurve 'Part SE' 3x2 under 'Reference SE', first (10, 40, 10)", output);
+            Assert.Contains("RunProgram", output);
+            Assert.Contains("normal (0, 0, 1)", Do("LoadCurves", "pick:edge:1", "pick:face:1", "Finish"));
+        }
+
+        [Fact]
+        public void Auto_setup_loads_the_part_then_picks_curves()
+        {
+            string output = Do("AutoSetup", "pick:edge:1", "Finish");
+            Assert.True(output.IndexOf("AddFile 'Part SE'") < output.IndexOf("AddCurve"));
+        }
+
+        [Fact]
+        public void Settings_saves_what_the_dialog_kept()
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (form == null) return;
+                form.Controls.Find("txtNameRobot", true).Single().Text = "UR10";
+                ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
+            };
+            timer.Start();
+            Do("Settings");
+            timer.Dispose();
+            Assert.Equal("UR10", new Options(CompType.UNSET, null).NameRobot);
+        }
+
+        [Fact]
+        public void Register_writes_the_addin_keys_and_unregister_removes_them()
+        {
+            string key = @"CLSID\" + typeof(MyAddIn).GUID.ToString("B");
+            Simulator.Capture(() => Program.Register(typeof(MyAddIn), true));
+            using (RegistryKey registered = Registry.ClassesRoot.OpenSubKey(key))
+            {
+                Assert.Equal(1, registered.GetValue("AutoConnect"));
+                Assert.Equal("RoboDK add-in", registered.OpenSubKey("409").GetValue("Description"));
+            }
+            Simulator.Capture(() => Program.Register(typeof(MyAddIn), false));
+            Assert.Null(Registry.ClassesRoot.OpenSubKey(key));
+        }
+    }
+}
