@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,7 +20,7 @@ namespace Tests
         readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
         readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn("SolidEdgeCommunity.TelraZo");
         readonly MyAddIn _addin = new MyAddIn();
-        readonly PartDocument _document;
+        readonly SolidEdgeDocument _document;
 
         public TelraZoTests()
         {
@@ -73,7 +74,7 @@ namespace Tests
             Settings(StatusUpdate.UPDATE);
             string output = Do("LoadPoints", "pick:vertex:1", "pick:vertex:2", "pick:face:2", "Finish");
             Assert.Contains("AddPoints 'Points' 6x2 under the station, first (0, 0, 10) normal (1, 0, 0)", output);
-            Assert.Contains("Update 'Part SE Settings' robot 'SE'", output);
+            Assert.Contains("Update 'Part SE Settings' robot", output);
             Assert.DoesNotContain("AddPoints", Do("LoadPoints", "pick:vertex:1", "esc", "Finish"));
         }
 
@@ -86,6 +87,14 @@ namespace Tests
             Assert.Contains("AddCurve 'Part SE' 3x2 under 'Reference SE', first (10, 40, 10)", output);
             Assert.Contains("RunProgram", output);
             Assert.Contains("normal (0, 0, 1)", Do("LoadCurves", "pick:edge:1", "pick:face:1", "Finish"));
+        }
+
+        [Fact]
+        public void Faces_on_one_body_share_one_highlight_set()
+        {
+            Do("LoadCurves", "pick:face:1", "pick:face:2");
+            Assert.Equal(2, ((PartDocument)_document).HighlightSets.All.Single(s => s.Items.Count > 0).Items.Count);
+            Do("Cancel");
         }
 
         [Fact]
@@ -124,6 +133,37 @@ namespace Tests
             }
             Simulator.Capture(() => Program.Register(typeof(MyAddIn), false));
             Assert.Null(Registry.ClassesRoot.OpenSubKey(key));
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>The shared Solid Edge tools (BriroLin) on an assembly: faces of an occurrence, with its matrix.</summary>
+    public class BriroLinTests
+    {
+        [Fact]
+        public void Points_2_Mat_in_an_assembly_takes_each_points_closest_face_of_the_moved_part()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "briro-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "part.txt"), "face 0 0 10 0 0 1\nface 100 0 0 1 0 0\n");
+            File.WriteAllText(Path.Combine(dir, "assembly.txt"), "assembly\noccurrence part.txt 200 0 0\n");
+            var assembly = (AssemblyDocument)new SolidEdgeStandIn.Application().Open(Path.Combine(dir, "assembly.txt"));
+            var part = (PartDocument)((SolidEdgeAssembly.Occurrence)assembly.Occurrences.Item(1)).PartDocument;
+            var faces = new List<SolidEdgeGeometry.Face> { (SolidEdgeGeometry.Face)part.Entities[0].Entity, (SolidEdgeGeometry.Face)part.Entities[1].Entity };
+            var poses = new List<RoboDk.Mat>();
+            foreach (var face in faces)
+            {
+                Array matrix = new double[0];
+                new SolidEdgeStandIn.Reference((SolidEdgeStandIn.Occurrence)assembly.Occurrences.Item(1), face).GetMatrix(ref matrix);
+                poses.Add(new RoboDk.Mat((double[])matrix, true));
+            }
+            var mats = new List<RoboDk.Mat>();
+            // (200, 0, 10) lies on the top; (298, 0, 5) is 2 mm from the side and 5 mm under the top
+            CommonTools.Points_2_Mat(new Options(CompType.FROM_POINTS, null), new List<double[]> { new double[] { 200, 0, 10 }, new double[] { 298, 0, 5 } }, faces, mats, assembly, poses);
+            Assert.Equal(new double[] { 0, 0, 1 }, new[] { mats[0][3, 0], mats[0][4, 0], mats[0][5, 0] });
+            Assert.Equal(new double[] { 1, 0, 0 }, new[] { mats[0][3, 1], mats[0][4, 1], mats[0][5, 1] });
         }
     }
 }

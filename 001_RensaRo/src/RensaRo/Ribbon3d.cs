@@ -8,6 +8,7 @@ using SolidEdgePart;
 using SolidEdgeAssembly;
 using SolidEdgeDraft;
 using System;
+using RoboDk;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -151,7 +152,7 @@ namespace RensaRo
                 ProjectCurve pProjectCurve = activeSelection.Item(i) as ProjectCurve;
                 if (pProjectCurve != null)
                 {
-                    foreach (SolidEdgeGeometry.Edge pObject in pProjectCurve.Edges[FeatureTopologyQueryTypeConstants.igQueryAll] as SolidEdgeGeometry.Edges)
+                    foreach (SolidEdgeGeometry.Edge pObject in pProjectCurve[FeatureTopologyQueryTypeConstants.igQueryAll] as SolidEdgeGeometry.Edges)
                     {
                         HandleMouseEvent(pObject);
                     }
@@ -213,8 +214,9 @@ namespace RensaRo
             // UNSET is set while the dialog is open. Any later action sets its own type.
             OPTS.Type = BriroLin.CompType.UNSET;
             var Options = new Forms.FormSettings(OPTS);
-            OPTS.SaveSettings();
             Options.ShowDialog();
+            // Saved once the dialog is closed, so the edits kept with OK are stored.
+            OPTS.SaveSettings();
         }
 
         private void RoboDK_LoadCAM(SolidEdgeCommunity.AddIn.RibbonControl control)
@@ -630,15 +632,13 @@ namespace RensaRo
 
                     foreach (SolidEdgeGeometry.Face facef in curFaces)
                     {
-                        CurrentBodyId = face.Body;
+                        CurrentBodyId = facef.Body;
                         if (UniqueAssemblyIdentifersFaces.Contains(CurrentBodyId))
                         { curHighlightedFaces.AddItem(facef); }
                     }
                 }
                 int idxCurBody = UniqueAssemblyIdentifersFaces.IndexOf(CurrentBodyId);
-                curHighlightedFaces = listHighlightedFaces[idxCurBody];
-                UniqueAssemblyIdentifersFaces.RemoveAt(idxCurBody);
-                UniqueAssemblyIdentifersFaces.Insert(idxCurBody, curHighlightedFaces);
+                listHighlightedFaces[idxCurBody] = curHighlightedFaces;
 
                 SolidEdgeFramework.Reference newRef = createReferenceInASM(pGraphicDispatch);
                 if (newRef != null)
@@ -707,7 +707,7 @@ namespace RensaRo
                         {
                             curHighlightedPoints = pPart.HighlightSets.Add();
                         }
-                        UniqueAssemblyIdentifersEdges.Add(CurrentBodyId);
+                        UniqueAssemblyIdentifersPoints.Add(CurrentBodyId);
                         listHighlightedPoints.Add(curHighlightedPoints);
 
                     }

@@ -550,7 +550,6 @@ namespace BriroLin
                                     Edge tempEdge = tempCoord[CoordinateSystemFeatureConstants.seCoordSysYAxis] as Edge;
                                     partOCC.MinimumDistance(tempEdge.StartVertex, _a_face, out minDistance, ref array1, ref array2);
                                     point_rel = array2 as double[];
-                                    tempCoord.Delete();
                                     break;
                                 }
                                 catch { }

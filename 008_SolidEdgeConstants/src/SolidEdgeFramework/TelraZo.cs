@@ -200,6 +200,14 @@ namespace SolidEdgeFramework
         seShortCutSimulationPathfinder = 6,
 
         seShortCutForPredictCommand = 7,
+
+        igContextEnvNoSelection = 8,
+
+        igContextOnVertex = 9,
+
+        igContextOnEdge = 10,
+
+        igContextMultiSelection = 11,
     }
 
     /// <summary>
@@ -243,6 +251,8 @@ namespace SolidEdgeFramework
     [System.Runtime.InteropServices.TypeIdentifier()]
     public interface SolidEdgeDocument
     {
+        DocumentTypeConstants Type { get; }
+
         [System.Runtime.InteropServices.DispId(18)]
         string Name
         {

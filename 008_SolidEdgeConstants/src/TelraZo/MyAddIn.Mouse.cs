@@ -65,7 +65,7 @@ namespace TelraZo
 
         void DISECommandEvents.Activate() { }
         void DISECommandEvents.Deactivate() { }
-        void DISECommandEvents.Idle(int lCount, out bool pbMore) => pbMore = false;
+        void DISECommandEvents.Idle(int lCount, ref bool pbMore) { }
         void DISECommandEvents.KeyPress(ref short KeyAscii) { }
         void DISECommandEvents.KeyUp(ref short KeyCode, short Shift) { }
     }

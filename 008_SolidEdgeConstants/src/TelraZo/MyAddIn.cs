@@ -442,11 +442,10 @@ namespace TelraZo
                         curHighlightedFaces = pDoc.HighlightSets.Add();
                     }
 
-                    // This repopulates the new set from every face picked so far. The body tested
-                    // is always the one just clicked, not the body of f.
+                    // This repopulates the new set from every face picked so far on a listed body.
                     foreach (var f in curFaces)
                     {
-                        body = face.Body;
+                        body = f.Body;
 
                         if (UniqueAssemblyIdentifersFaces.Contains(body))
                         {
@@ -459,12 +458,9 @@ namespace TelraZo
                 i = UniqueAssemblyIdentifersFaces.IndexOf(body);
                 /// We only store the base Body and not the 'HighlightedSet' with all other Bodies, otherwise we get twice the same Highlightset within on document
                 /// This leads to a double HighlightSet just within one Highlightset
-                curHighlightedFaces = listHighlightedFaces[i];
-                // The body stored at slot i is swapped for its highlight set, so index i still
-                // lines up between UniqueAssemblyIdentifersFaces and listHighlightedFaces. A later
-                // Contains(body) for the same body then no longer matches this slot.
-                UniqueAssemblyIdentifersFaces.RemoveAt(i);
-                UniqueAssemblyIdentifersFaces.Insert(i, curHighlightedFaces);
+                // The body's slot keeps its current highlight set, so index i lines up between
+                // UniqueAssemblyIdentifersFaces and listHighlightedFaces.
+                listHighlightedFaces[i] = curHighlightedFaces;
 
                 /// Get 'reference' for a face in Assembly. Otherwise no Frame direction are shown.
                 SolidEdgeFramework.Reference referenceASM = createReferenceInASM(pGraphicDispatch);

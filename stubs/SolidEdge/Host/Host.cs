@@ -8,6 +8,9 @@
 //   face PX PY PZ NX NY NZ         a planar face through P with normal N
 //   sketch Z                       the sketch plane (parallel to XY at height Z) of the lines after it
 //   sketchline X1 Y1 X2 Y2         a line of that sketch
+// An assembly file starts with the line "assembly" and places parts:
+//   occurrence PARTFILE X Y Z       the part (path relative to the assembly) moved by X Y Z
+// A pick in an assembly hands on a reference to the occurrence's entity, with its matrix.
 // What Solid Edge shows or does is printed as "[Solid Edge] ..." lines.
 using System;
 using System.Collections;
@@ -61,7 +64,7 @@ namespace SolidEdgeStandIn
 
     public class Environments : SolidEdgeFramework.Environments
     {
-        internal readonly List<Environment> All = new List<Environment> { new Environment("Part", "{26618395-09D6-11d1-BA07-080036230602}") };
+        internal readonly List<Environment> All = new List<Environment> { new Environment("Part", "{26618395-09D6-11d1-BA07-080036230602}"), new Environment("Assembly", "{26618398-09D6-11D1-BA07-080036230602}") };
         public SolidEdgeFramework.Environment Item(object Index) => All.First(e => e.Name == (string)Index);
         public IEnumerator GetEnumerator() => All.GetEnumerator();
     }
@@ -78,31 +81,50 @@ namespace SolidEdgeStandIn
     {
         internal Command Active;
 
-        public Application() : base(typeof(ISEApplicationEvents), typeof(ISEApplicationEventsEx), typeof(ISEApplicationEventsEx2)) { }
+        public Application() : base(typeof(ISEApplicationEvents), typeof(ISEApplicationEventsEx), typeof(ISEApplicationEventsEx2), typeof(ISEFeatureLibraryEvents)) { }
 
-        public PartDocument Open(string file) => (PartDocument)(ActiveDocument = new PartDocument(Path.GetFullPath(file)));
+        public SolidEdgeDocument Open(string file)
+        {
+            file = Path.GetFullPath(file);
+            return (SolidEdgeDocument)(ActiveDocument = File.ReadLines(file).FirstOrDefault() == "assembly" ? (object)new AssemblyDocument(file) : new PartDocument(file));
+        }
 
         public object ActiveDocument { get; private set; }
+        public object ActiveWindow { get; } = new Window();
         public SolidEdgeFramework.SelectSet ActiveSelectSet { get; } = new SelectSet();
-        public string ActiveEnvironment => "Part";
+        public string ActiveEnvironment => ActiveDocument is AssemblyDocument ? "Assembly" : "Part";
         public SolidEdgeFramework.Environments Environments { get; } = new Environments();
         public string Version => "220.0";
-        public object CreateCommand(int CommandFlags) => new Command(this);
+        public SolidEdgeFramework.Command CreateCommand(int CommandFlags) => new Command(this);
 
         /// <summary>The user's click on an entity while a command runs.</summary>
         public void Pick(string kind, int number)
         {
-            object entity = ((PartDocument)ActiveDocument).Entities.Where(e => e.Kind == kind).ElementAt(number - 1).Entity;
+            var entities = ActiveDocument is AssemblyDocument assembly
+                ? assembly.All.SelectMany(o => ((PartDocument)o.PartDocument).Entities.Select(e => (e.Kind, Entity: (object)new Reference(o, e.Entity))))
+                : ((PartDocument)ActiveDocument).Entities;
+            object entity = entities.Where(e => e.Kind == kind).ElementAt(number - 1).Entity;
+            if (Active != null && !Active.Mouse.Locates(kind))
+            {
+                Print($"pick {kind} {number}: not located");
+                return;
+            }
             Print($"pick {kind} {number}");
             foreach (ISEMouseEvents sink in Active?.Mouse.Sinks<ISEMouseEvents>() ?? new ISEMouseEvents[0])
                 sink.MouseClick(1, 0, 0, 0, 0, null, 0, entity);
         }
 
-        /// <summary>A key the user presses while a command runs.</summary>
-        public void Key(short key)
+        /// <summary>A key the user presses (down, and up unless held) while a command runs; Enter also
+        /// comes as the character 13.</summary>
+        public void Key(short key, bool held = false, bool release = false)
         {
             foreach (DISECommandEvents sink in Active?.Sinks<DISECommandEvents>() ?? new DISECommandEvents[0])
-                sink.KeyDown(ref key, 0);
+            {
+                short code = key, ascii = 13;
+                if (!release) sink.KeyDown(ref code, 0);
+                if (!release && key == 13) sink.KeyPress(ref ascii);
+                if (!held) sink.KeyUp(ref code, 0);
+            }
         }
 
         /// <summary>Esc: the running command ends and says so.</summary>
@@ -119,6 +141,14 @@ namespace SolidEdgeStandIn
     {
         internal readonly List<seLocateFilterConstants> Filter = new List<seLocateFilterConstants>();
         public Mouse() : base(typeof(ISEMouseEvents)) { }
+        public bool EnabledMove { get; set; }
+        public int LocateMode { get; set; }
+        public int ScaleMode { get; set; }
+        public int WindowTypes { get; set; }
+
+        /// <summary>Whether a click on an entity of the kind locates it, by the locate filter.</summary>
+        internal bool Locates(string kind) => Filter.Count == 0 || Filter.Contains(seLocateFilterConstants.seLocateAll)
+            || Filter.Contains(kind == "vertex" ? seLocateFilterConstants.seLocateVertex : kind == "face" ? seLocateFilterConstants.seLocateFace : seLocateFilterConstants.seLocateEdge);
         public void AddToLocateFilter(seLocateFilterConstants Filter) => this.Filter.Add(Filter);
         public void ClearLocateFilter() => Filter.Clear();
     }
@@ -151,6 +181,30 @@ namespace SolidEdgeStandIn
             _application.Escape();
             _application.Active = this;
         }
+    }
+
+    public class View : SolidEdgeFramework.View
+    {
+        public void Update() { }
+        public object ViewEvents => null;
+        public object DisplayEvents => null;
+        public object GLDisplayEvents => null;
+
+        public void GetModelRange(out double pdLowX, out double pdLowY, out double pdLowZ, out double pdHighX, out double pdHighY, out double pdHighZ) =>
+            pdLowX = pdLowY = pdLowZ = pdHighX = pdHighY = pdHighZ = 0;
+    }
+
+    public class Window : SolidEdgeFramework.Window
+    {
+        public string Caption { get; set; } = "part";
+        public int Height { get; set; } = 600;
+        public int hWnd => 1;
+        public int Left { get; set; }
+        public object Parent => null;
+        public int Top { get; set; }
+        public int Width { get; set; } = 800;
+        public SolidEdgeFramework.View View { get; } = new View();
+        public int DrawHwnd => 1;
     }
 
     public class CommandBarButton : SolidEdgeFramework.CommandBarButton
@@ -414,6 +468,7 @@ namespace SolidEdgeStandIn
         }
 
         public string Name { get; set; }
+        public DocumentTypeConstants Type => DocumentTypeConstants.igPartDocument;
         public object DocumentEvents => null;
         public bool InPlaceActivated => false;
         public HighlightSets HighlightSets => _highlightSets;
@@ -437,6 +492,67 @@ namespace SolidEdgeStandIn
             Point2 = to;
             double[] d = Face.Minus(from, to);
             Distance = Math.Sqrt(Face.Dot(d, d));
+        }
+    }
+
+    /// <summary>An entity of an occurrence, seen from the assembly: its matrix moves the part.</summary>
+    public class Reference : SolidEdgeFramework.Reference
+    {
+        private readonly Occurrence _occurrence;
+
+        public Reference(Occurrence occurrence, object entity) { _occurrence = occurrence; Object = entity; }
+
+        public object Object { get; }
+        public object Parent => _occurrence;
+
+        /// <summary>The 4x4 matrix by columns (m).</summary>
+        public void GetMatrix(ref Array Matrix) =>
+            Matrix = new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, _occurrence.Offset[0], _occurrence.Offset[1], _occurrence.Offset[2], 1 };
+    }
+
+    public class Occurrence : SolidEdgeAssembly.Occurrence
+    {
+        internal readonly double[] Offset;
+
+        public Occurrence(AssemblyDocument assembly, PartDocument part, double[] offset) { TopLevelDocument = assembly; PartDocument = part; Offset = offset; }
+
+        public object PartDocument { get; }
+        public SolidEdgeAssembly.AssemblyDocument TopLevelDocument { get; }
+    }
+
+    public class AssemblyDocument : SolidEdgeDocument, SolidEdgeAssembly.AssemblyDocument, SolidEdgeAssembly.Occurrences
+    {
+        private readonly string _file;
+        private readonly HighlightSets _highlightSets = new HighlightSets();
+        internal readonly List<Occurrence> All = new List<Occurrence>();
+
+        public AssemblyDocument(string file)
+        {
+            _file = file;
+            Name = Path.GetFileName(file);
+            foreach (string[] words in File.ReadAllLines(file).Skip(1).Select(l => l.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)).Where(w => w.Length == 5 && w[0] == "occurrence"))
+                All.Add(new Occurrence(this, new PartDocument(Path.Combine(Path.GetDirectoryName(file), words[1])), words.Skip(2).Select(w => double.Parse(w, CultureInfo.InvariantCulture) / 1000).ToArray()));
+        }
+
+        public string Name { get; set; }
+        public DocumentTypeConstants Type => DocumentTypeConstants.igAssemblyDocument;
+        public object DocumentEvents => null;
+        public bool InPlaceActivated => false;
+        public HighlightSets HighlightSets => _highlightSets;
+        SolidEdgeFramework.HighlightSets SolidEdgeDocument.HighlightSets => _highlightSets;
+        SolidEdgeFramework.HighlightSets SolidEdgeAssembly.AssemblyDocument.HighlightSets => _highlightSets;
+        public SolidEdgePart.CoordinateSystems CoordinateSystems { get; } = new CoordinateSystems();
+        public SolidEdgeAssembly.Occurrences Occurrences => this;
+        public int Count => All.Count;
+        public SolidEdgeAssembly.Occurrence Item(object Index) => All[Convert.ToInt32(Index) - 1];
+        public IEnumerator GetEnumerator() => All.GetEnumerator();
+
+        public object CreateReference(SolidEdgeAssembly.Occurrence Occurrence, object Entity) => new Reference((Occurrence)Occurrence, Entity);
+
+        public void SaveAs(string NewName, object IsATemplate, object FileFormat, object ReadOnlyEnforced, object ReadOnlyRecommended, object newstatus, object CreateBackup, object UpdateLinkInContainer, object UpdateAllLinksInContainer)
+        {
+            File.Copy(_file, NewName, true);
+            EventSource.Print("saved a copy as " + NewName);
         }
     }
 }

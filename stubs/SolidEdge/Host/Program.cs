@@ -1,4 +1,4 @@
-// Host runner standing in for Solid Edge: it opens the part file, creates the add-in named on the
+// Host runner standing in for Solid Edge: it opens the part (or assembly) file, creates the add-in named on the
 // command line (TelraZo or RensaRo) from the add-ins assembly, connects it to the part environment,
 // shows the document's EdgeBar, does the actions given in order, then removes the pages and
 // disconnects it:
@@ -6,6 +6,7 @@
 //                   command does nothing
 //   pick:KIND:N     a click on the part's N-th vertex|edge|face|sketchline while a command picks
 //   enter | esc     the Enter key | the Esc key (ends the running command)
+//   ctrl:down | ctrl:up   the Ctrl key pressed and held | released
 //   register | unregister   the add-in's COM registration, as regasm would call it
 // Words after a command that opens a dialog are what the user does in it: click:CONTROL,
 // check:CONTROL, select:CONTROL=INDEX, text:CONTROL=VALUE; it is closed when they are done. Message
@@ -30,7 +31,7 @@ public static class Program
     static int Main(string[] args)
     {
         var application = new SolidEdgeStandIn.Application();
-        PartDocument document = application.Open(args[0]);
+        SolidEdgeDocument document = application.Open(args[0]);
         Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolidEdgeAddIns.dll"));
         Type type = assembly.GetTypes().Single(t => t.Namespace == args[1] && typeof(ISolidEdgeAddIn).IsAssignableFrom(t));
         var addInObject = new SolidEdgeStandIn.AddIn(type.GetCustomAttribute<ProgIdAttribute>()?.Value ?? type.FullName);
@@ -51,6 +52,7 @@ public static class Program
             }
             else if (words[0] == "pick") application.Pick(words[1], int.Parse(words[2]));
             else if (words[0] == "enter") application.Key((short)Keys.Enter);
+            else if (words[0] == "ctrl") application.Key((short)Keys.ControlKey, words[1] == "down", words[1] == "up");
             else if (words[0] == "esc") application.Escape();
             else if (words[0] == "register" || words[0] == "unregister") Register(type, words[0] == "register");
         }
@@ -58,16 +60,16 @@ public static class Program
         return 0;
     }
 
-    public static void Connect(SolidEdgeStandIn.Application application, PartDocument document, SolidEdgeStandIn.AddIn addInObject, ISolidEdgeAddIn addin)
+    public static void Connect(SolidEdgeStandIn.Application application, SolidEdgeDocument document, SolidEdgeStandIn.AddIn addInObject, ISolidEdgeAddIn addin)
     {
         addin.OnConnection(application, SeConnectMode.seConnectAtStartup, addInObject);
-        var environment = (SolidEdgeFramework.Environment)application.Environments.Item("Part");
+        var environment = application.Environments.Item(application.ActiveEnvironment);
         addin.OnConnectToEnvironment(environment.CATID, environment, true);
         foreach (ISEAddInEdgeBarEventsEx sink in addInObject.Sinks<ISEAddInEdgeBarEventsEx>())
             sink.AddPage(document);
     }
 
-    public static void Disconnect(PartDocument document, SolidEdgeStandIn.AddIn addInObject, ISolidEdgeAddIn addin)
+    public static void Disconnect(SolidEdgeDocument document, SolidEdgeStandIn.AddIn addInObject, ISolidEdgeAddIn addin)
     {
         foreach (ISEAddInEdgeBarEventsEx sink in addInObject.Sinks<ISEAddInEdgeBarEventsEx>())
             sink.RemovePage(document);
@@ -80,14 +82,14 @@ public static class Program
         foreach (ISEAddInEventsEx2 sink in addInObject.Sinks<ISEAddInEventsEx2>())
         {
             int flags = 0, bitmap = 0;
-            sink.OnCommandUpdateUI(id, ShortCutMenuContextConstants.seShortCutForGraphicLocate, DocumentTypeConstants.igPartDocument, application.ActiveDocument, null, application.ActiveSelectSet, ref flags, out string text, ref bitmap);
+            sink.OnCommandUpdateUI(id, ShortCutMenuContextConstants.seShortCutForGraphicLocate, ((SolidEdgeDocument)application.ActiveDocument).Type, application.ActiveDocument, null, application.ActiveSelectSet, ref flags, out string text, ref bitmap);
             if ((flags & 1) == 0)
             {
                 Console.WriteLine($"[Solid Edge] command {id} '{addInObject.Commands[id]}' is disabled");
                 continue;
             }
             Console.WriteLine($"[Solid Edge] command {id} '{addInObject.Commands[id]}'");
-            sink.OnCommand(id, ShortCutMenuContextConstants.seShortCutForGraphicLocate, DocumentTypeConstants.igPartDocument, application.ActiveDocument, null, application.ActiveSelectSet);
+            sink.OnCommand(id, ShortCutMenuContextConstants.seShortCutForGraphicLocate, ((SolidEdgeDocument)application.ActiveDocument).Type, application.ActiveDocument, null, application.ActiveSelectSet);
         }
     }
 

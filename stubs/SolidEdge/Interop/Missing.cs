@@ -10,11 +10,12 @@ namespace SolidEdgeFramework
     public interface Application
     {
         object ActiveDocument { get; }
+        object ActiveWindow { get; }
         SelectSet ActiveSelectSet { get; }
         string ActiveEnvironment { get; }
         Environments Environments { get; }
         string Version { get; }
-        object CreateCommand(int CommandFlags);
+        Command CreateCommand(int CommandFlags);
     }
 
     public interface Environment
@@ -86,6 +87,10 @@ namespace SolidEdgeFramework
 
     public interface Mouse
     {
+        bool EnabledMove { get; set; }
+        int LocateMode { get; set; }
+        int ScaleMode { get; set; }
+        int WindowTypes { get; set; }
         void AddToLocateFilter(seLocateFilterConstants Filter);
         void ClearLocateFilter();
     }
@@ -179,10 +184,65 @@ namespace SolidEdgeFramework
         void Activate();
         void Deactivate();
         void Terminate();
-        void Idle(int lCount, out bool pbMore);
+        void Idle(int lCount, ref bool pbMore);
         void KeyDown(ref short KeyCode, short Shift);
         void KeyPress(ref short KeyAscii);
         void KeyUp(ref short KeyCode, short Shift);
+    }
+}
+
+namespace SolidEdgeFramework
+{
+    public enum SeImageQualityType { seImageQualityLow = 1, seImageQualityMedium = 2, seImageQualityHigh = 3 }
+
+    public enum eCPDMode { eCPDModeCreate = 0 }
+
+    [Guid("4A6D2E67-8F0B-4A9C-9C65-1C3E0D5B7A21")]
+    public interface ISEApplicationWindowEvents
+    {
+        void WindowProc(int hWnd, int nMsg, int wParam, int lParam);
+    }
+
+    [Guid("B1E7A0C4-2D3F-4E58-9A61-7C8D9E0F1A23")]
+    public interface ISEFeatureLibraryEvents
+    {
+        void AfterFeatureLibraryDocumentCreated(string Name);
+        void AfterFeatureLibraryDocumentDeleted(string Name);
+        void AfterFeatureLibraryDocumentRenamed(string NewName, string OldName);
+    }
+
+    public interface ISEFileUIEvents
+    {
+        void OnCreateInPlacePartUI(out string Filename, out string AppendToTitle, out string Template);
+        void OnFileNewUI(out string Filename, out string AppendToTitle);
+        void OnFileOpenUI(out string Filename, out string AppendToTitle);
+        void OnFileSaveAsImageUI(out string Filename, out string AppendToTitle, ref int Width, ref int Height, ref SeImageQualityType ImageQuality);
+        void OnFileSaveAsUI(out string Filename, out string AppendToTitle);
+        void OnPlacePartUI(out string Filename, out string AppendToTitle);
+    }
+
+    public interface ISENewFileUIEvents
+    {
+        void OnNewFileUI(DocumentTypeConstants DocumentType, out string Filename, out string AppendToTitle);
+        void PDM_OnFileOpenUI(out string bstrFilename);
+    }
+
+    public interface ISEECEvents
+    {
+        void SEEC_BeforeCPDDisplay(object pCPDInitializer, eCPDMode eCPDMode);
+        void SEEC_IsPreCPDEventSupported(out bool pvbPreCPDEventSupported);
+    }
+
+    public interface ISEShortCutMenuEvents
+    {
+        void BuildMenu(string EnvCatID, ShortCutMenuContextConstants Context, object pGraphicDispatch, out Array MenuStrings, out Array CommandIDs);
+    }
+}
+
+namespace SolidEdgeGeometry
+{
+    public interface Plane
+    {
     }
 }
 

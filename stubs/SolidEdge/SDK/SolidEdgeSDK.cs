@@ -203,3 +203,21 @@ namespace SolidEdgeSDK.Extensions
         public static DialogResult ShowDialog(this SolidEdgeFramework.Application application, Form form) => form.ShowDialog();
     }
 }
+
+namespace SolidEdgeSDK
+{
+    /// <summary>The environment categories (CATIDs): Part is the stand-in host's part environment, the
+    /// rest are the stand-in's own values.</summary>
+    public static class EnvironmentCategories
+    {
+        public static readonly Guid Application = new Guid("26618394-09D6-11d1-BA07-080036230602");
+        public static readonly Guid AllDocumentEnvrionments = new Guid("BAD41B8D-18FF-42c9-9611-8A00E6921AE8");
+        public static readonly Guid Part = new Guid("26618395-09D6-11d1-BA07-080036230602");
+        public static readonly Guid Draft = new Guid("26618396-09D6-11d1-BA07-080036230602");
+        public static readonly Guid Assembly = new Guid("26618398-09D6-11D1-BA07-080036230602");
+        public static readonly Guid DMPart = new Guid("D9B0BB85-3A6C-4086-A0BB-88A1AAD57A58");
+        public static readonly Guid SheetMetal = new Guid("9CBF2809-FF80-4dbc-98F2-B82DABF3530F");
+        public static readonly Guid DMSheetMetal = new Guid("9CBF2809-FF80-4dbc-98F2-B82DABF3530E");
+        public static readonly Guid Sketch = new Guid("26618399-09D6-11d1-BA07-080036230602");
+    }
+}
