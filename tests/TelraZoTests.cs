@@ -21,6 +21,7 @@ namespace Tests
         readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn("SolidEdgeCommunity.TelraZo");
         readonly MyAddIn _addin = new MyAddIn();
         readonly SolidEdgeDocument _document;
+        readonly string _connected;
 
         public TelraZoTests()
         {
@@ -28,7 +29,7 @@ namespace Tests
             File.Delete(SettingsFile);
             File.WriteAllText(Path.Combine(_dir, "part.txt"), "vertex 0 0 10\nvertex 100 0 10\nedge 10 10 10 90 10 10\nface 0 0 10 0 0 1\nface 100 0 0 1 0 0\nsketch 10\nsketchline 10 40 90 40\n");
             _document = _application.Open(Path.Combine(_dir, "part.txt"));
-            Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
+            _connected = Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
         }
 
         public void Dispose() => Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
@@ -52,6 +53,8 @@ namespace Tests
         public void Connect_adds_the_commands_with_finish_disabled_until_picking_and_disconnect_detaches()
         {
             Assert.Equal(new[] { "Auto Setup", "Load Part", "Load Points", "Load Curves", "Settings", "Finish", "Cancel" }, _addInObject.Commands.Values);
+            Assert.Contains("built-in command 25065 hidden", _connected);
+            Assert.Contains("EdgeBar page 'Native Messages' added", _connected);
             Assert.Contains("'Finish' is disabled", Do("Finish"));
             Assert.DoesNotContain("disabled", Do("LoadPoints", "Cancel"));
             Assert.Contains("'Cancel' is disabled", Do("Cancel"));

@@ -67,6 +67,15 @@ public static class Program
         addin.OnConnectToEnvironment(environment.CATID, environment, true);
         foreach (ISEAddInEdgeBarEventsEx sink in addInObject.Sinks<ISEAddInEdgeBarEventsEx>())
             sink.AddPage(document);
+        // The host draws its own commands: each asks the add-ins, which may hide it (flag 64).
+        foreach (int id in Enum.GetValues(typeof(SolidEdgeConstants.ApplicationCommandConstants)).Cast<int>().Concat(new[] { 11822, 11842 }))
+            foreach (ISEApplicationEventsEx sink in application.Sinks<ISEApplicationEventsEx>())
+            {
+                int flags = 1;
+                sink.OnCommandUpdateUI(id, ref flags, out string text);
+                if ((flags & 64) != 0)
+                    Console.WriteLine($"[Solid Edge] built-in command {id} hidden");
+            }
     }
 
     public static void Disconnect(SolidEdgeDocument document, SolidEdgeStandIn.AddIn addInObject, ISolidEdgeAddIn addin)
