@@ -16,7 +16,7 @@ namespace Tests
         static readonly string SettingsFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "RoboDK", "SolidEdge.txt");
         readonly string _dir = Path.Combine(Path.GetTempPath(), "rensaro-" + Guid.NewGuid().ToString("N"));
         readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
-        readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn("RensaRo");
+        readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn();
         readonly ISolidEdgeAddIn _addin = new RensaRo.RensaRo();
         readonly SolidEdgeDocument _document;
 
@@ -92,7 +92,7 @@ namespace Tests
         {
             File.WriteAllText(Path.Combine(_dir, "assembly.txt"), "assembly\noccurrence part.txt 200 0 0\noccurrence part.txt 0 300 0\n");
             var application = new SolidEdgeStandIn.Application();
-            var addInObject = new SolidEdgeStandIn.AddIn("RensaRo");
+            var addInObject = new SolidEdgeStandIn.AddIn();
             var addin = new RensaRo.RensaRo();
             SolidEdgeDocument assembly = application.Open(Path.Combine(_dir, "assembly.txt"));
             string output = Simulator.Capture(() =>

@@ -18,7 +18,7 @@ namespace Tests
         static readonly string SettingsFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "RoboDK", "SolidEdge.txt");
         readonly string _dir = Path.Combine(Path.GetTempPath(), "telrazo-" + Guid.NewGuid().ToString("N"));
         readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
-        readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn("SolidEdgeCommunity.TelraZo");
+        readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn();
         readonly MyAddIn _addin = new MyAddIn();
         readonly SolidEdgeDocument _document;
         readonly string _connected;

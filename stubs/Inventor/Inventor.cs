@@ -501,7 +501,6 @@ namespace Inventor
             return button;
         }
 
-        internal void Remove(string internalName) => mDefinitions.Remove(internalName);
     }
 
     public class CommandControls

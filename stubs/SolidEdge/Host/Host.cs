@@ -218,11 +218,10 @@ namespace SolidEdgeStandIn
         private int _pages;
         public readonly Dictionary<int, string> Commands = new Dictionary<int, string>();
 
-        public AddIn(string progId) : base(typeof(ISEAddInEventsEx2), typeof(ISEAddInEdgeBarEventsEx)) => ProgID = progId;
+        public AddIn() : base(typeof(ISEAddInEventsEx2), typeof(ISEAddInEdgeBarEventsEx)) { }
 
         public string Description { get; set; } = "";
         public int GuiVersion { get; set; }
-        public string ProgID { get; }
 
         public void SetAddInInfoEx2(string ResourceFilename, string EnvironmentCatID, string CategoryName, int IDColorBitmapMedium, int IDColorBitmapLarge, int IDMonochromeBitmapMedium, int IDMonochromeBitmapLarge, int NumberOfCommands, ref Array CommandNames, ref Array CommandIDs, ref Array CommandButtonStyles)
         {

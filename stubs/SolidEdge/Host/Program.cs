@@ -34,7 +34,7 @@ public static class Program
         SolidEdgeDocument document = application.Open(args[0]);
         Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolidEdgeAddIns.dll"));
         Type type = assembly.GetTypes().Single(t => t.Namespace == args[1] && typeof(ISolidEdgeAddIn).IsAssignableFrom(t));
-        var addInObject = new SolidEdgeStandIn.AddIn(type.GetCustomAttribute<ProgIdAttribute>()?.Value ?? type.FullName);
+        var addInObject = new SolidEdgeStandIn.AddIn();
         var addin = (ISolidEdgeAddIn)Activator.CreateInstance(type);
         Connect(application, document, addInObject, addin);
 

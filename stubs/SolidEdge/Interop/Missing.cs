@@ -33,7 +33,6 @@ namespace SolidEdgeFramework
     {
         string Description { get; set; }
         int GuiVersion { get; set; }
-        string ProgID { get; }
     }
 
     public interface CommandBarButton
