@@ -19,6 +19,7 @@ namespace Tests
         readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn();
         readonly ISolidEdgeAddIn _addin = new RensaRo.RensaRo();
         readonly SolidEdgeDocument _document;
+        readonly string _connected;
 
         public RensaRoTests()
         {
@@ -27,7 +28,7 @@ namespace Tests
             new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile("RR"), NameRobot = "RR", UpdateLevel = StatusUpdate.UPDATE_GENERATE }.SaveSettings();
             File.WriteAllText(Path.Combine(_dir, "part.txt"), "vertex 0 0 10\nvertex 100 0 10\nedge 10 10 10 90 10 10\nface 0 0 10 0 0 1\nface 100 0 0 1 0 0\nsketch 10\nsketchline 10 40 90 40\n");
             _document = _application.Open(Path.Combine(_dir, "part.txt"));
-            Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
+            _connected = Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
         }
 
         public void Dispose() => Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
@@ -50,6 +51,7 @@ namespace Tests
         {
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 6, 100, 101 }, _addInObject.Commands.Keys);
             Assert.Equal("Load curves", _addInObject.Commands[3]);
+            Assert.Contains("EdgeBar page 'RoboDK' added for part.txt", _connected);
             Assert.Contains("'Done' is disabled", Do("100"));
         }
 
