@@ -7,9 +7,9 @@ namespace TelraZo
     /// <summary>The add-in's overlay on the 3D view: it follows the active window.</summary>
     public class MyViewOverlay3D : IDisposable
     {
-        private readonly MyAddIn _addIn;
-
-        public MyViewOverlay3D(MyAddIn addIn) => _addIn = addIn;
+        public MyViewOverlay3D(MyAddIn addIn)
+        {
+        }
 
         public SolidEdgeFramework.Window Window { get; set; }
 

@@ -21,8 +21,6 @@ using Microsoft.Win32;
 
 static class Program
 {
-    static readonly Queue<string> DialogActions = new Queue<string>();
-
     [STAThread]
     static int Main(string[] args)
     {
@@ -37,16 +35,13 @@ static class Program
         var addin = (Inventor.ApplicationAddInServer)Activator.CreateInstance(type);
         addin.Activate(new Inventor.ApplicationAddInSite(inventor), true);
 
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (sender, e) => Act();
-        timer.Start();
+        Dialogs.Start("Inventor");
         for (int i = 1; i < args.Length; i++)
         {
             string[] words = args[i].Split(':');
             if (words[0] == "button")
             {
-                DialogActions.Clear();
-                for (int j = i + 1; j < args.Length && IsDialogAction(args[j]); j++) DialogActions.Enqueue(args[j]);
+                Dialogs.Take(args, i);
                 ((Inventor.ButtonDefinition)inventor.CommandManager.ControlDefinitions[words[1]]).Execute();
             }
             else if (words[0] == "pick")
@@ -60,7 +55,6 @@ static class Program
         return 0;
     }
 
-    static bool IsDialogAction(string action) => new[] { "click:", "check:", "select:", "text:" }.Any(action.StartsWith);
 
     /// <summary>What an earlier use of Inventor CAM's post dialog leaves in the registry.</summary>
     static void SetUpCamPost(string folder)
@@ -74,31 +68,5 @@ static class Program
             key.SetValue("pst path", "generic.cps");
             key.SetValue("open in editor", "1");
         }
-    }
-
-    /// <summary>Prints and closes a message box, or does the next user action in the open dialog,
-    /// or closes it when there is none.</summary>
-    static void Act()
-    {
-        Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-        if (form == null) return;
-        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-        if (text != null || DialogActions.Count == 0)
-        {
-            if (text != null) Console.WriteLine("[message] " + ((string)text.GetValue(form)).Replace("\n", " / "));
-            form.Close();
-            return;
-        }
-        string action = DialogActions.Dequeue();
-        Console.WriteLine("[Inventor] user: " + action);
-        string what = action.Substring(action.IndexOf(':') + 1);
-        string name = what.Split('=')[0];
-        string value = what.Contains("=") ? what.Substring(what.IndexOf('=') + 1) : "";
-        Control control = form.Controls.Find(name, true).FirstOrDefault() ?? throw new ArgumentException("No control " + name + " in " + form.Name);
-        // a click may open another dialog: it runs from the message loop, so the timer goes on
-        if (action.StartsWith("click:")) form.BeginInvoke(new Action(((Button)control).PerformClick));
-        else if (action.StartsWith("check:")) ((CheckBox)control).Checked = !((CheckBox)control).Checked;
-        else if (action.StartsWith("select:")) ((ComboBox)control).SelectedIndex = int.Parse(value);
-        else control.Text = value;
     }
 }

@@ -25,8 +25,6 @@ using SolidEdgeStandIn;
 
 public static class Program
 {
-    static readonly Queue<string> DialogActions = new Queue<string>();
-
     [STAThread]
     static int Main(string[] args)
     {
@@ -38,16 +36,13 @@ public static class Program
         var addin = (ISolidEdgeAddIn)Activator.CreateInstance(type);
         Connect(application, document, addInObject, addin);
 
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (sender, e) => Act();
-        timer.Start();
+        Dialogs.Start("Solid Edge");
         for (int i = 2; i < args.Length; i++)
         {
             string[] words = args[i].Split(':');
             if (words[0] == "command")
             {
-                DialogActions.Clear();
-                for (int j = i + 1; j < args.Length && IsDialogAction(args[j]); j++) DialogActions.Enqueue(args[j]);
+                Dialogs.Take(args, i);
                 Command(addInObject, application, int.Parse(words[1]));
             }
             else if (words[0] == "pick") application.Pick(words[1], int.Parse(words[2]));
@@ -109,33 +104,5 @@ public static class Program
         type.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Single(m => m.IsDefined(attribute)).Invoke(null, new object[] { type });
         using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"CLSID\" + type.GUID.ToString("B")))
             Console.WriteLine($"[Solid Edge] {type.FullName}: " + (key == null ? "not registered" : "registered, AutoConnect " + key.GetValue("AutoConnect") + ", categories " + string.Join(" ", key.OpenSubKey("Implemented Categories")?.GetSubKeyNames() ?? new string[0])));
-    }
-
-    static bool IsDialogAction(string action) => new[] { "click:", "check:", "select:", "text:" }.Any(action.StartsWith);
-
-    /// <summary>Prints and closes a message box, or does the next user action in the open dialog,
-    /// or closes it when there is none.</summary>
-    static void Act()
-    {
-        Form form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-        if (form == null) return;
-        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-        if (text != null || DialogActions.Count == 0)
-        {
-            if (text != null) Console.WriteLine("[message] " + ((string)text.GetValue(form)).Replace("\n", " / "));
-            form.Close();
-            return;
-        }
-        string action = DialogActions.Dequeue();
-        Console.WriteLine("[Solid Edge] user: " + action);
-        string what = action.Substring(action.IndexOf(':') + 1);
-        string name = what.Split('=')[0];
-        string value = what.Contains("=") ? what.Substring(what.IndexOf('=') + 1) : "";
-        Control control = form.Controls.Find(name, true).FirstOrDefault() ?? throw new ArgumentException("No control " + name + " in " + form.Name);
-        // a click may open another dialog: it runs from the message loop, so the timer goes on
-        if (action.StartsWith("click:")) form.BeginInvoke(new Action(((Button)control).PerformClick));
-        else if (action.StartsWith("check:")) ((CheckBox)control).Checked = !((CheckBox)control).Checked;
-        else if (action.StartsWith("select:")) ((ComboBox)control).SelectedIndex = int.Parse(value);
-        else control.Text = value;
     }
 }
