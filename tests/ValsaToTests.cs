@@ -22,18 +22,22 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(_dir, "USERS", Environment.UserName, "metric.cfg"));
             File.WriteAllText(Path.Combine(_dir, "USERS", Environment.UserName, "metric.cfg", "hmDocUn.cfg"), "# colours\n*BACKGROUND_COLOR 65793\n*OTHER 1\n");
             File.WriteAllText(Path.Combine(_dir, "tools.txt"),
-                "tool 2f1d3c4b-0000-4000-8000-00000000000a milling diameter=10 cornerradius=1 cuttinglength=20 length=60\n" +
+                "tool 2f1d3c4b-0000-4000-8000-00000000000a milling diameter=10 cornerradius=1 cuttinglength=20 length=60 shaftdiameter=10\n" +
                 "tool 2f1d3c4b-0000-4000-8000-00000000000b turning\n");
             _document = Path.Combine(_dir, "document.txt");
             ApplicationClass.Licensed = true;
         }
 
-        public void Dispose() => ApplicationClass.Licensed = false;
+        public void Dispose()
+        {
+            ApplicationClass.Licensed = false;
+            Directory.Delete(_dir, true);
+        }
 
         void Open(string secondJob)
         {
             File.WriteAllText(_document, "tooldb tools.txt\n" +
-                "joblist Roughing R-1\njob Pocket\ntool EndMill {2F1D3C4B-0000-4000-8000-00000000000A} Number=3\npath 0 0 10\npath 50 0 -2\n" +
+                "joblist Roughing R-1\njob Pocket\ntool EndMill {2F1D3C4B-0000-4000-8000-00000000000A} Number=3 HolderType=HSK63 NCName=T12\npath 0 0 10\npath 50 0 -2\n" +
                 "joblist Finishing F-1\njob " + secondJob + "\ntool Insert {2F1D3C4B-0000-4000-8000-00000000000B}\npath 0 0 5\n");
             ApplicationClass.OpenDocument(_document);
         }
@@ -70,7 +74,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Without_the_api_licence_the_retries_end_in_its_message()
+        public void Without_the_api_licence_the_retries_show_its_message()
         {
             Open("Contour");
             ApplicationClass.Licensed = false;
@@ -103,6 +107,8 @@ namespace Tests
             Open("Contour");
             List<string> lines = Diagnose();
             Assert.Contains(" ---   Tool property Number = 3", lines);
+            Assert.Contains(" ---   Tool property HolderType = HSK63", lines);
+            Assert.Contains(" ---   Tool property NCName = T12", lines);
             Assert.Contains("1. moveTo - x=0, y=0 - flags=reportable", lines);
             Assert.Contains("4. arc+ - x=5, y=1 - flags=cuttingArea", lines);
             Assert.Contains("Given tool is not a milling tool.", lines);

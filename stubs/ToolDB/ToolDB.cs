@@ -1,7 +1,8 @@
 // Stand-in for the tool-database server behind IxdeVik (005): built with 005's interop sources in
 // place of its two COM coclasses. OpenDatabase reads a small tool file, one tool per line:
-//   tool GUID milling|turning [diameter=D] [cornerradius=R] [cuttinglength=L] [length=L] [shaftdiameter=D]
-// (mm). Objects other than the application answer their interface's calls through ToolDbObject;
+//   tool GUID milling diameter=D [cornerradius=R] cuttinglength=L length=L shaftdiameter=D
+//   tool GUID turning
+// (mm; no corner radius is a sharp corner; a milling tool line without a size is a bad line). Objects other than the application answer their interface's calls through ToolDbObject;
 // what nobody calls here is not supported.
 using System;
 using System.Collections.Generic;
@@ -81,15 +82,15 @@ namespace IxdeVik
             Dictionary<string, double> size = words.Skip(3).Select(w => w.Split('=')).ToDictionary(p => p[0], p => double.Parse(p[1], CultureInfo.InvariantCulture));
             if (words[2] != "milling")
                 return ToolDbObject.Create<ITool>(new Dictionary<string, Func<object[], object>>());
-            return ToolDbObject.Create<IMillingTool>(new Dictionary<string, Func<object[], object>> { ["GetToolContour"] = _ => Contour(size) });
+            return ToolDbObject.Create<IMillingTool>(new Dictionary<string, Func<object[], object>> { ["GetToolContour"] = _ => Contour(words[1], size) });
         }
 
         /// <summary>The tool's half profile from the tip centre up: the cutting edge (flag 2, with the
         /// corner arc when there is a corner radius), then the shaft (flag 1, reportable).</summary>
-        private static IPolyline Contour(Dictionary<string, double> size)
+        private static IPolyline Contour(string guid, Dictionary<string, double> size)
         {
-            double Size(string name, double otherwise) => size.TryGetValue(name, out double value) ? value : otherwise;
-            double r = Size("diameter", 10) / 2, corner = Size("cornerradius", 0), cutting = Size("cuttinglength", 2 * r), length = Size("length", 2 * cutting), shaft = Size("shaftdiameter", 2 * r) / 2;
+            double Size(string name) => size.TryGetValue(name, out double value) ? value : throw new FormatException("tool " + guid + " has no " + name);
+            double r = Size("diameter") / 2, corner = size.TryGetValue("cornerradius", out double radius) ? radius : 0, cutting = Size("cuttinglength"), length = Size("length"), shaft = Size("shaftdiameter") / 2;
             var points = new List<Tuple<PolylinePointType, double, double, uint>>
             {
                 Tuple.Create(PolylinePointType.kPolylinePointTypeMoveTo, 0.0, 0.0, 1u),

@@ -22,7 +22,6 @@ namespace JALBETRA.selsaNix.API
 
     public static class JoblistStatus
     {
-        public const short jlStatusNotCalculated = 0;
         public const short jlStatusOK = 1;
         public const short jlStatusHasWarnings = 2;
         public const short jlStatusHasErrors = 3;

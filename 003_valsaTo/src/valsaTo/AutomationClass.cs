@@ -392,7 +392,7 @@ namespace valsaTo
             propertyList.Add("HolderComment");
             propertyList.Add("HolderGeomName");
             propertyList.Add("HolderName");
-            propertyList.Add("HolderType\t");
+            propertyList.Add("HolderType");
             propertyList.Add("Length");
             propertyList.Add("LensRadius");
             propertyList.Add("LowerChamferAngle");
@@ -402,7 +402,7 @@ namespace valsaTo
             propertyList.Add("LowerCornerRadius");
             propertyList.Add("LowerCornerType");
             propertyList.Add("MaxCuttingDepth");
-            propertyList.Add("NCName\t");
+            propertyList.Add("NCName");
             propertyList.Add("Name");
             propertyList.Add("NominalDiameter");
             propertyList.Add("Number");
