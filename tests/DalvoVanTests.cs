@@ -43,9 +43,9 @@ namespace Tests
         }
 
         /// <summary>Settings as the dialog saves them: the station with a robot, and the update level.</summary>
-        static void Settings(StatusUpdate update)
+        void Settings(StatusUpdate update)
         {
-            var opts = new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile("Inv"), NameRobot = "Inv", UpdateLevel = update };
+            var opts = new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile(_dir, "Inv"), NameRobot = "Inv", UpdateLevel = update };
             opts.SaveSettings();
         }
 

@@ -25,7 +25,7 @@ namespace Tests
         {
             Directory.CreateDirectory(_dir);
             File.Delete(SettingsFile);
-            new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile("RR"), NameRobot = "RR", UpdateLevel = StatusUpdate.UPDATE_GENERATE }.SaveSettings();
+            new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile(_dir, "RR"), NameRobot = "RR", UpdateLevel = StatusUpdate.UPDATE_GENERATE }.SaveSettings();
             File.WriteAllText(Path.Combine(_dir, "part.txt"), "vertex 0 0 10\nvertex 100 0 10\nedge 10 10 10 90 10 10\nface 0 0 10 0 0 1\nface 100 0 0 1 0 0\nsketch 10\nsketchline 10 40 90 40\n");
             _document = _application.Open(Path.Combine(_dir, "part.txt"));
             _connected = Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));

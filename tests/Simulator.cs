@@ -16,10 +16,10 @@ namespace Tests
             return output.ToString();
         }
 
-        /// <summary>A station file with a robot on a base frame and a tool.</summary>
-        public static string StationFile(string robot)
+        /// <summary>A station file in the folder, with a robot on a base frame and a tool.</summary>
+        public static string StationFile(string folder, string robot)
         {
-            string file = Path.Combine(Path.GetTempPath(), robot + ".rdk");
+            string file = Path.Combine(folder, robot + ".rdk");
             File.WriteAllText(file, "frame " + robot + " base\nrobot " + robot + "\ntool " + robot + " tool\n");
             return file;
         }

@@ -34,8 +34,8 @@ namespace Tests
 
         public void Dispose() => Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
 
-        static void Settings(StatusUpdate update) =>
-            new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile("SE"), NameRobot = "SE", UpdateLevel = update }.SaveSettings();
+        void Settings(StatusUpdate update) =>
+            new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile(_dir, "SE"), NameRobot = "SE", UpdateLevel = update }.SaveSettings();
 
         string Do(params string[] actions) => Simulator.Capture(() =>
         {

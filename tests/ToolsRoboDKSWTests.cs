@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using RoboDk;
@@ -7,8 +8,12 @@ using Xunit;
 
 namespace Tests
 {
-    public class ToolsRoboDKSWTests
+    public class ToolsRoboDKSWTests : IDisposable
     {
+        readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "toolsrobodksw-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        public void Dispose() => Directory.Delete(_dir, true);
+
         static readonly MathUtility Math = new MathUtility();
         static readonly double[] Identity = { 1, 0, 0, 0, 1, 0, 0, 0, 1 };
 
@@ -116,7 +121,7 @@ namespace Tests
         [Fact]
         public void Part_2_RoboDK_loads_the_file_under_the_reference_and_maps_top_as_z()
         {
-            string file = Path.Combine(Path.GetTempPath(), "SwPart.stl");
+            string file = Path.Combine(_dir, "SwPart.stl");
             File.WriteAllText(file, "solid part\nendsolid part\n");
             var opt = new Options { NameRef = "Ref Part2", NameRobot = "no robot here" };
             double status = 0;
@@ -139,7 +144,7 @@ namespace Tests
             double status = 0;
             string message = "";
             RoboDK rdk = CommonTools.new_RoboDK(new Options(), ref status, ref message);
-            rdk.AddFile(Simulator.StationFile("RefRobot"));
+            rdk.AddFile(Simulator.StationFile(_dir, "RefRobot"));
             var opt = new Options { NameRef = "Ref search", NameRobot = "RefRobot" };
 
             string printed = Simulator.Capture(() => CommonTools.RDK_Get_RobotReference(opt, rdk));
@@ -169,7 +174,7 @@ namespace Tests
         [Fact]
         public void Mat_2_RoboDK_sends_the_points_and_updates_per_level()
         {
-            string station = Simulator.StationFile("MatRobot");
+            string station = Simulator.StationFile(_dir, "MatRobot");
             var opt = new Options { NameRDK = station, NameRobot = "MatRobot", NameObject = "Mat part", CreatePoints = true, UpdateLevel = StatusUpdate.NO_UPDATE };
             string printed = SendPoints(opt);
             Assert.StartsWith("1 0 Success! Update the project in RoboDK", printed);

@@ -35,6 +35,7 @@ namespace Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("ROBODK_SIMULATOR_LOG", null);
+            Directory.Delete(_dir, true);
         }
 
         void LoadPart(string operations)
@@ -57,21 +58,24 @@ namespace Tests
         [Fact]
         public void Init_finds_the_install_in_the_registry_or_warns()
         {
-            var key = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64).CreateSubKey(@"SOFTWARE\RoboDK");
-            key.SetValue("INSTDIR", _dir);
-            // The download page opens through Process.Start(url), which Mono cannot do on every machine.
-            string printed = Simulator.Capture(() =>
+            var machine = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
+            using (Kept.Key(machine, @"SOFTWARE\RoboDK"))
             {
-                try { Assert.Equal(MCamReturn.NoErrors, _addin.Init(0)); }
-                catch (System.ComponentModel.Win32Exception) { }
-            });
-            Assert.Contains("RoboDK - Warning: RoboDK not detected.", printed);
+                machine.CreateSubKey(@"SOFTWARE\RoboDK").SetValue("INSTDIR", _dir);
+                // The download page opens through Process.Start(url), which Mono cannot do on every machine.
+                string printed = Simulator.Capture(() =>
+                {
+                    try { Assert.Equal(MCamReturn.NoErrors, _addin.Init(0)); }
+                    catch (System.ComponentModel.Win32Exception) { }
+                });
+                Assert.Contains("RoboDK - Warning: RoboDK not detected.", printed);
 
-            Directory.CreateDirectory(Path.Combine(_dir, "bin"));
-            File.WriteAllText(Path.Combine(_dir, "bin", "RoboDK.exe"), "");
-            Assert.Equal(MCamReturn.NoErrors, _addin.Init(0));
-            Assert.Equal(_dir + @"\bin\RoboDK.exe", NethookMain.PATH_RDK_EXE);
-            Assert.Contains("RoboDK installation found in: " + NethookMain.PATH_RDK_EXE, NethookMain.LOG);
+                Directory.CreateDirectory(Path.Combine(_dir, "bin"));
+                File.WriteAllText(Path.Combine(_dir, "bin", "RoboDK.exe"), "");
+                Assert.Equal(MCamReturn.NoErrors, _addin.Init(0));
+                Assert.Equal(_dir + @"\bin\RoboDK.exe", NethookMain.PATH_RDK_EXE);
+                Assert.Contains("RoboDK installation found in: " + NethookMain.PATH_RDK_EXE, NethookMain.LOG);
+            }
         }
 
         [Fact]
@@ -159,6 +163,8 @@ namespace Tests
                 dialog.Show();
                 Find<Button>(dialog, "btnDefaultRDK").PerformClick();
                 Assert.True(NethookMain.USE_NCI);
+                Assert.True(Find<RadioButton>(dialog, "radNCI").Checked);
+                Assert.True(Find<RadioButton>(dialog, "radUnitsAuto").Checked);
                 Assert.Equal(0, Find<ComboBox>(dialog, "cmbUpdateLevel").SelectedIndex);
             }
         }
@@ -167,19 +173,22 @@ namespace Tests
         public void Setup_dialog_lists_recent_projects_and_starts_the_simulator()
         {
             string recent = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RoboDK", "RecentFiles.ini");
-            Directory.CreateDirectory(Path.GetDirectoryName(recent));
-            string project = Path.Combine(_dir, "cell.rdk");
-            File.WriteAllText(project, "robot R");
-            File.WriteAllText(recent, "[General]\nRecentFileList=" + project + ", /gone/old.rdk, notes.txt\n");
-            using (var dialog = new WeltaTo.Views.Setup(_addin))
+            using (Kept.File(recent))
             {
-                dialog.Show();
-                ListView list = Find<ListView>(dialog, "ListView");
-                Assert.Equal(2, list.Items.Count);
-                Assert.Equal("Moved or deleted", list.Items[1].SubItems[1].Text);
-                Find<Button>(dialog, "btnEmptyProject").PerformClick();
+                Directory.CreateDirectory(Path.GetDirectoryName(recent));
+                string project = Path.Combine(_dir, "cell.rdk");
+                File.WriteAllText(project, "robot R");
+                File.WriteAllText(recent, "[General]\nRecentFileList=" + project + ", /gone/old.rdk, notes.txt\n");
+                using (var dialog = new WeltaTo.Views.Setup(_addin))
+                {
+                    dialog.Show();
+                    ListView list = Find<ListView>(dialog, "ListView");
+                    Assert.Equal(2, list.Items.Count);
+                    Assert.Equal("Moved or deleted", list.Items[1].SubItems[1].Text);
+                    Find<Button>(dialog, "btnEmptyProject").PerformClick();
+                }
+                Assert.Equal("[simulator] started with: -ADDSTATION -SHOW", Started().Trim());
             }
-            Assert.Equal("[simulator] started with: -ADDSTATION -SHOW", Started().Trim());
         }
     }
 }

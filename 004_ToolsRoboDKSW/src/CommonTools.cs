@@ -584,8 +584,8 @@ namespace ToolsRoboDKSW
         /// </summary>
         static int UpdateProgram(Options opt, RoboDK rdk, RoboDK.Item item_robot, RoboDK.Item item_ref, RoboDK.Item item_tool, RoboDK.Item item_object, string file_nc, RoboDK.Item item_mill, ref double prog_status, ref string message)
         {
-            // Below the generate/update level, only the geometry is sent and the user is told to
-            // update by hand.
+            // Below the update level, only the geometry is sent and the user is told to update by
+            // hand.
             if (opt.UpdateLevel >= StatusUpdate.UPDATE)
             {
                 if (!ItemValid(item_mill))

@@ -10,7 +10,7 @@ using System.Text;
 
 namespace Mastercam.App.Types
 {
-    public enum MCamReturn { NoErrors, ErrorOccurred }
+    public enum MCamReturn { NoErrors }
 
     public enum MCamEvent { None }
 }

@@ -199,6 +199,8 @@ namespace WeltaTo.Views {
             chkAutoSplit.Checked = NethookMain.SPLIT_PROJTOOLS;
             chkSplitProg.Checked = NethookMain.SPLIT_PROJPROGRAMS;
             cmbUpdateLevel.SelectedIndex = NethookMain.UPDATE_LEVEL;
+            radNCI.Checked = NethookMain.USE_NCI;
+            radUnitsAuto.Checked = NethookMain.FORCE_UNITS < 0;
         }
 
         private void btnSelectRDK_Click(object sender, EventArgs e)

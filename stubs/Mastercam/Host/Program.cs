@@ -3,7 +3,7 @@
 // Close. Words after a function are what the user does in the dialog it opens:
 //   click:CONTROL  select:CONTROL=INDEX  dblclick:CONTROL=INDEX  key:ctrl+L
 // and the dialog is closed when they are done. The simulator's install (registry INSTDIR and
-// bin\RoboDK.exe) is set up first, as its installer would, unless "noinstall" is given.
+// bin\RoboDK.exe) is set up first, as its installer would; "noinstall" removes it from the registry.
 //   mono MastercamHost.exe part.txt [noinstall] RDK_settings click:radNC select:cmbUpdateLevel=2 click:btnClose RDK_simulate
 using System;
 using System.Collections.Generic;
@@ -26,7 +26,7 @@ static class Program
         SettingsManager.UserDirectory = Path.Combine(Path.GetDirectoryName(part), "Mastercam") + Path.DirectorySeparatorChar;
         Directory.CreateDirectory(SettingsManager.UserDirectory);
         string here = AppDomain.CurrentDomain.BaseDirectory;
-        if (!args.Contains("noinstall")) InstallSimulator(here);
+        InstallSimulator(here, !args.Contains("noinstall"));
 
         string[] table = File.ReadAllLines(Path.Combine(here, "WeltaTo.ft"));
         string dll = table.First(l => l.StartsWith("dll ")).Substring(4);
@@ -50,14 +50,20 @@ static class Program
         return 0;
     }
 
-    /// <summary>What a new simulator install leaves: registry INSTDIR and bin\RoboDK.exe in it.</summary>
-    static void InstallSimulator(string here)
+    /// <summary>What a new simulator install leaves: registry INSTDIR and bin\RoboDK.exe in it; or, when
+    /// not installed, no registry key for Init to find.</summary>
+    static void InstallSimulator(string here, bool install)
     {
+        var machine = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
+        if (!install)
+        {
+            machine.DeleteSubKeyTree(@"SOFTWARE\RoboDK", false);
+            return;
+        }
         string dir = Path.Combine(Path.GetTempPath(), "RoboDK");
         Directory.CreateDirectory(Path.Combine(dir, "bin"));
         File.Copy(Path.Combine(here, "RoboDkSimulator.exe"), Path.Combine(dir, "bin", "RoboDK.exe"), true);
-        Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64)
-            .CreateSubKey(@"SOFTWARE\RoboDK").SetValue("INSTDIR", dir);
+        machine.CreateSubKey(@"SOFTWARE\RoboDK").SetValue("INSTDIR", dir);
     }
 
     static Control Find(Control parent, string name)

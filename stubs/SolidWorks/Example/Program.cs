@@ -1,7 +1,7 @@
 // Stand-in for the SolidWorks add-in that calls the tools library: it reads picked points, curves,
 // faces and planes from a text file, builds them in the SolidWorks stand-in and sends them to the
 // simulator through ToolsRoboDKSW.CommonTools.
-//   mono Example.exe picks.txt [station=FILE.rdk] [part=FILE] [update=none|update|simulate|generate|send] [zigzag] [invert]
+//   mono Example.exe picks.txt [station=FILE.rdk] [part=FILE] [update=none|update|simulate|generate|send] [zigzag] [invert] [maptopasz]
 // Picks file (metres): "point x y z", "curve x y z x y z ...", "face plane ox oy oz nx ny nz",
 // "face cylinder ox oy oz ax ay az radius", "refplane ox oy oz [r11 r12 ... r33]" (plane origin and
 // rotation row by row, default parallel to XY).
@@ -27,6 +27,7 @@ static class Program
             else if (arg.StartsWith("update=")) opt.UpdateLevel = (StatusUpdate)new[] { "none", "update", "simulate", "generate", "send" }.ToList().IndexOf(arg.Substring(7));
             else if (arg == "zigzag") opt.CurveZigZag = true;
             else if (arg == "invert") opt.InvertNormals = true;
+            else if (arg == "maptopasz") opt.MapTopAsZ = true;
         }
         var math = new MathUtility();
         var points = new List<MathPoint>();
