@@ -14,6 +14,7 @@ namespace Tests
     public class RensaRoTests : IDisposable
     {
         static readonly string SettingsFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "RoboDK", "SolidEdge.txt");
+        readonly Kept _settings = Kept.File(SettingsFile);
         readonly string _dir = Path.Combine(Path.GetTempPath(), "rensaro-" + Guid.NewGuid().ToString("N"));
         readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
         readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn();
@@ -31,9 +32,14 @@ namespace Tests
             _connected = Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
         }
 
-        public void Dispose() => Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
+        public void Dispose()
+        {
+            Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
+            _settings.Dispose();
+            Directory.Delete(_dir, true);
+        }
 
-        string Do(params string[] actions) => Simulator.Capture(() =>
+        string Do(params string[] actions) => Simulator.RemoveSavedCopies(Simulator.Capture(() =>
         {
             foreach (string action in actions)
             {
@@ -44,14 +50,14 @@ namespace Tests
                 else if (words[0] == "ctrl") _application.Key((short)Keys.ControlKey, words[1] == "down", words[1] == "up");
                 else Program.Command(_addInObject, _application, int.Parse(action));
             }
-        });
+        }));
 
         [Fact]
         public void Connect_loads_the_ribbon_from_its_xml_with_done_and_cancel_disabled()
         {
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 6, 100, 101 }, _addInObject.Commands.Keys);
             Assert.Equal("Load curves", _addInObject.Commands[3]);
-            Assert.Contains("EdgeBar page 'RoboDK' added for part.txt", _connected);
+            Assert.Contains("EdgeBar page 'Robot simulator' added for part.txt", _connected);
             Assert.Contains("'Done' is disabled", Do("100"));
         }
 
@@ -90,7 +96,7 @@ namespace Tests
         }
 
         [Fact]
-        public void In_an_assembly_picks_come_through_references_moved_by_their_occurrence()
+        public void In_an_assembly_picks_come_through_references_moved_by_their_occurrence_and_done_clears_every_highlight()
         {
             File.WriteAllText(Path.Combine(_dir, "assembly.txt"), "assembly\noccurrence part.txt 200 0 0\noccurrence part.txt 0 300 0\n");
             var application = new SolidEdgeStandIn.Application();
@@ -104,9 +110,15 @@ namespace Tests
                 application.Pick("vertex", 4);
                 application.Pick("face", 4);
                 Program.Command(addInObject, application, 100);
+                // faces of the first and the second occurrence in turn
+                Program.Command(addInObject, application, 3);
+                foreach (int face in new[] { 1, 3, 2, 4 })
+                    application.Pick("face", face);
+                Program.Command(addInObject, application, 100);
                 Program.Disconnect(assembly, addInObject, addin);
             });
             Assert.Contains("AddPoints 'Points' 6x1 under the station, first (100, 300, 10) normal (1, 0, 0)", output);
+            Assert.DoesNotContain(((AssemblyDocument)assembly).HighlightSets.All, set => set.Items.Count > 0);
         }
 
         [Fact]
@@ -130,7 +142,9 @@ namespace Tests
             timer.Start();
             Do("4");
             timer.Dispose();
-            Assert.Equal("Spindle", new Options(CompType.UNSET, null).NameTool);
+            var saved = new Options(CompType.UNSET, null);
+            saved.LoadSettings();
+            Assert.Equal("Spindle", saved.NameTool);
 
             string key = @"CLSID\" + typeof(RensaRo.RensaRo).GUID.ToString("B");
             Simulator.Capture(() => Program.Register(typeof(RensaRo.RensaRo), true));

@@ -16,6 +16,7 @@ namespace Tests
     public class TelraZoTests : IDisposable
     {
         static readonly string SettingsFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "RoboDK", "SolidEdge.txt");
+        readonly Kept _settings = Kept.File(SettingsFile);
         readonly string _dir = Path.Combine(Path.GetTempPath(), "telrazo-" + Guid.NewGuid().ToString("N"));
         readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
         readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn();
@@ -32,12 +33,17 @@ namespace Tests
             _connected = Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
         }
 
-        public void Dispose() => Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
+        public void Dispose()
+        {
+            Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
+            _settings.Dispose();
+            Directory.Delete(_dir, true);
+        }
 
         void Settings(StatusUpdate update) =>
             new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile(_dir, "SE"), NameRobot = "SE", UpdateLevel = update }.SaveSettings();
 
-        string Do(params string[] actions) => Simulator.Capture(() =>
+        string Do(params string[] actions) => Simulator.RemoveSavedCopies(Simulator.Capture(() =>
         {
             foreach (string action in actions)
             {
@@ -47,7 +53,7 @@ namespace Tests
                 else if (words[0] == "esc") _application.Escape();
                 else Program.Command(_addInObject, _application, (int)Enum.Parse(typeof(MyCommandIds), action));
             }
-        });
+        }));
 
         [Fact]
         public void Connect_adds_the_commands_with_finish_disabled_until_picking_and_disconnect_detaches()
@@ -63,12 +69,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Load_part_saves_an_iges_copy_and_loads_it()
+        public void Load_part_saves_an_iges_copy_and_loads_it_under_a_root_frame_when_there_is_no_robot()
         {
+            new Options(CompType.UNSET, null) { NameRobot = "no robot", NameRef = "Root SE", NameObject = "Root part SE" }.SaveSettings();
             string output = Do("LoadPart");
             Assert.Contains("saved a copy as", output);
-            Assert.Contains("AddFile 'Part SE' from '", output);
-            Assert.Contains("Part SE.igs'", output);
+            Assert.Contains("AddFrame 'Root SE' under the station", output);
+            Assert.Contains("Root part SE.igs' under 'Root SE'", output);
         }
 
         [Fact]
@@ -107,21 +114,32 @@ namespace Tests
             Assert.True(output.IndexOf("AddFile 'Part SE'") < output.IndexOf("AddCurve"));
         }
 
-        [Fact]
-        public void Settings_saves_what_the_dialog_kept()
+        /// <summary>Opens Settings, does in the dialog what the action does, then OK.</summary>
+        void InSettings(Action<Form> action)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
                 Form form = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 if (form == null) return;
-                form.Controls.Find("txtNameRobot", true).Single().Text = "UR10";
+                action(form);
                 ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
             };
             timer.Start();
             Do("Settings");
             timer.Dispose();
-            Assert.Equal("UR10", new Options(CompType.UNSET, null).NameRobot);
+        }
+
+        [Fact]
+        public void Settings_saves_what_the_dialog_kept_and_set_defaults_saves_the_defaults()
+        {
+            InSettings(form => form.Controls.Find("txtNameRobot", true).Single().Text = "UR10");
+            var saved = new Options(CompType.UNSET, null);
+            saved.LoadSettings();
+            Assert.Equal("UR10", saved.NameRobot);
+            InSettings(form => ((Button)form.Controls.Find("btnDefaults", true).Single()).PerformClick());
+            saved.LoadSettings();
+            Assert.Equal("", saved.NameRobot);
         }
 
         [Fact]
@@ -132,7 +150,7 @@ namespace Tests
             using (RegistryKey registered = Registry.ClassesRoot.OpenSubKey(key))
             {
                 Assert.Equal(1, registered.GetValue("AutoConnect"));
-                Assert.Equal("RoboDK add-in", registered.OpenSubKey("409").GetValue("Description"));
+                Assert.Equal("Robot simulator add-in", registered.OpenSubKey("409").GetValue("Description"));
             }
             Simulator.Capture(() => Program.Register(typeof(MyAddIn), false));
             Assert.Null(Registry.ClassesRoot.OpenSubKey(key));
@@ -167,6 +185,7 @@ namespace Tests
             CommonTools.Points_2_Mat(new Options(CompType.FROM_POINTS, null), new List<double[]> { new double[] { 200, 0, 10 }, new double[] { 298, 0, 5 } }, faces, mats, assembly, poses);
             Assert.Equal(new double[] { 0, 0, 1 }, new[] { mats[0][3, 0], mats[0][4, 0], mats[0][5, 0] });
             Assert.Equal(new double[] { 1, 0, 0 }, new[] { mats[0][3, 1], mats[0][4, 1], mats[0][5, 1] });
+            Directory.Delete(dir, true);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace RensaRo
 
         public MyEdgeBarControl()
         {
-            Text = "RoboDK";
+            Text = "Robot simulator";
             Controls.Add(_label);
         }
 
@@ -39,6 +39,7 @@ namespace RensaRo
             if (control.CommandId == 4)
             {
                 var options = new BriroLin.Options(BriroLin.CompType.UNSET, SolidEdgeCommunity.Extensions.ApplicationExtensions.GetActiveDocument(SolidEdgeCommunity.AddIn.SolidEdgeAddIn.Instance.Application));
+                options.LoadSettings();
                 new Forms.FormSettings(options).ShowDialog();
                 options.SaveSettings();
             }

@@ -136,6 +136,7 @@ namespace RensaRo
             if (OPTS == null)
             {
                 OPTS = new BriroLin.Options(BriroLin.CompType.FROM_FILE, _application.GetActiveDocument());
+                OPTS.LoadSettings();
             }
         }
 
@@ -615,7 +616,9 @@ namespace RensaRo
                 }
                 else
                 {
-
+                    // The clicked body's old set is taken off the display and deleted before a
+                    // replacement is made.
+                    curHighlightedFaces = listHighlightedFaces[UniqueAssemblyIdentifersFaces.IndexOf(CurrentBodyId)];
                     curHighlightedFaces.ClearTransform();
                     curHighlightedFaces.RemoveAll();
                     curHighlightedFaces.Delete();
@@ -630,9 +633,11 @@ namespace RensaRo
                         curHighlightedFaces = pPart.HighlightSets.Add();
                     }
 
+                    // This repopulates the new set from every face picked so far. The body tested
+                    // is always the one just clicked, not the body of facef.
                     foreach (SolidEdgeGeometry.Face facef in curFaces)
                     {
-                        CurrentBodyId = facef.Body;
+                        CurrentBodyId = face.Body;
                         if (UniqueAssemblyIdentifersFaces.Contains(CurrentBodyId))
                         { curHighlightedFaces.AddItem(facef); }
                     }

@@ -767,7 +767,7 @@ namespace BriroLin
                 if (obj_ref.Valid()) { return obj_ref; }
             }
 
-            if (obj_ref == null)
+            if (obj_ref == null || !obj_ref.Valid())
             {
                 obj_ref = rdk.AddFrame(obj_ref_name);
                 // A root frame is placed 1000 mm along X.

@@ -8,8 +8,7 @@ namespace BriroLin
 {
     /// <summary>
     /// The settings of the Solid Edge commands. Strings are never null: an empty name means "not
-    /// given". They are kept as NAME=VALUE lines in the user's application-data folder and read back
-    /// when options are made for a document.
+    /// given". They are kept as NAME=VALUE lines in the user's application-data folder.
     /// </summary>
     public class Options
     {
@@ -51,17 +50,6 @@ namespace BriroLin
         {
             Type = type;
             i_SolidEdgeDocument = document;
-            if (!File.Exists(SettingsFile))
-                return;
-            foreach (string line in File.ReadAllLines(SettingsFile))
-            {
-                int eq = line.IndexOf('=');
-                FieldInfo field = Saved.FirstOrDefault(f => eq > 0 && f.Name == line.Substring(0, eq));
-                if (field == null)
-                    continue;
-                string value = line.Substring(eq + 1);
-                field.SetValue(this, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, value) : Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
-            }
         }
 
         public Options(Options other)
@@ -73,6 +61,22 @@ namespace BriroLin
         {
             foreach (FieldInfo field in typeof(Options).GetFields())
                 field.SetValue(this, field.GetValue(other));
+        }
+
+        /// <summary>Reads the saved settings; a setting that is missing keeps its default.</summary>
+        public void LoadSettings()
+        {
+            if (!File.Exists(SettingsFile))
+                return;
+            foreach (string line in File.ReadAllLines(SettingsFile))
+            {
+                int eq = line.IndexOf('=');
+                FieldInfo field = Saved.FirstOrDefault(f => eq > 0 && f.Name == line.Substring(0, eq));
+                if (field == null)
+                    continue;
+                string value = line.Substring(eq + 1);
+                field.SetValue(this, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, value) : Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
+            }
         }
 
         public void SaveSettings()

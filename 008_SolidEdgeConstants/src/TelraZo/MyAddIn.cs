@@ -426,8 +426,9 @@ namespace TelraZo
                 /// Otherwise the previous highlighted faces are not displayed anymore, what seems to be a bug in this API.
                 else
                 {
-                    // The old set is taken off the display and deleted before a replacement is
-                    // made, so two sets never show the same faces at once.
+                    // The clicked body's old set is taken off the display and deleted before a
+                    // replacement is made.
+                    curHighlightedFaces = listHighlightedFaces[UniqueAssemblyIdentifersFaces.IndexOf(body)];
                     curHighlightedFaces.ClearTransform();
                     curHighlightedFaces.RemoveAll();
                     curHighlightedFaces.Delete();
@@ -442,10 +443,11 @@ namespace TelraZo
                         curHighlightedFaces = pDoc.HighlightSets.Add();
                     }
 
-                    // This repopulates the new set from every face picked so far on a listed body.
+                    // This repopulates the new set from every face picked so far. The body tested
+                    // is always the one just clicked, not the body of f.
                     foreach (var f in curFaces)
                     {
-                        body = f.Body;
+                        body = face.Body;
 
                         if (UniqueAssemblyIdentifersFaces.Contains(body))
                         {
@@ -648,6 +650,7 @@ namespace TelraZo
             if (OPTS == null)
             {
                 OPTS = new Options(CompType.FROM_FILE, document);
+                OPTS.LoadSettings();
             }
             OPTS.Type = CompType.FROM_FILE;
             RoboDK.Item item = CommonTools.Part_2_RoboDK(OPTS, document, ref pitch, ref progname, show_robodk: false);
@@ -659,6 +662,7 @@ namespace TelraZo
             if (OPTS == null)
             {
                 OPTS = new Options(CompType.FROM_FILE, document);
+                OPTS.LoadSettings();
             }
             OPTS.Type = CompType.FROM_POINTS;
             SEUI_choose_points();
@@ -673,6 +677,7 @@ namespace TelraZo
             if (OPTS == null)
             {
                 OPTS = new Options(CompType.FROM_FILE, document);
+                OPTS.LoadSettings();
             }
             OPTS.Type = CompType.FROM_CURVE;
             SEUI_choose_curve();
@@ -690,6 +695,7 @@ namespace TelraZo
                 SolidEdgeFramework.SolidEdgeDocument document = (SolidEdgeFramework.SolidEdgeDocument)Application.GetActiveDocument();
 
                 OPTS = new Options(CompType.FROM_FILE, document);
+                OPTS.LoadSettings();
             }
             OPTS.Type = CompType.UNSET;
 

@@ -42,11 +42,9 @@ namespace TelraZo
         }
     }
 
-    /// <summary>The EdgeBar page listing the host's messages to the add-in.</summary>
+    /// <summary>The add-in's second EdgeBar page ("Native Messages").</summary>
     public class NativeMessageEdgeBarControl : UserControl
     {
-        public NativeMessageEdgeBarControl() => Controls.Add(new ListBox { Dock = DockStyle.Fill });
-
         public EdgeBarPage EdgeBarPage { get; set; }
     }
 

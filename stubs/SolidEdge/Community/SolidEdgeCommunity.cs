@@ -88,7 +88,7 @@ namespace SolidEdgeCommunity.AddIn
     public abstract class Ribbon
     {
         private readonly List<RibbonControl> _controls = new List<RibbonControl>();
-        internal string Tab = "", Group = "";
+        internal string Tab = "";
 
         public IEnumerable<RibbonControl> Buttons => _controls;
 

@@ -343,11 +343,8 @@ namespace SolidEdgeStandIn
         public void GetNormal(int NumParams, ref Array Params, ref Array Normals) =>
             Normals = Enumerable.Range(0, NumParams).SelectMany(i => Normal).ToArray();
 
-        public void GetPointAtParam(int NumParams, ref Array Params, ref Array Points)
-        {
-            double[] uv = (double[])Params;
-            Points = Enumerable.Range(0, NumParams).SelectMany(i => Enumerable.Range(0, 3).Select(k => Origin[k] + uv[2 * i] * _u[k] + uv[2 * i + 1] * _v[k])).ToArray();
-        }
+        // Nothing calls it here.
+        public void GetPointAtParam(int NumParams, ref Array Params, ref Array Points) => throw new NotSupportedException();
 
         public void GetParamAtPoint(int NumPoints, ref Array Points, ref Array GuessParams, ref Array MaxDeviations, ref Array Params, ref Array Flags)
         {

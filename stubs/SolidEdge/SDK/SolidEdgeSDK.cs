@@ -206,8 +206,8 @@ namespace SolidEdgeSDK.Extensions
 
 namespace SolidEdgeSDK
 {
-    /// <summary>The environment categories (CATIDs): Part is the stand-in host's part environment, the
-    /// rest are the stand-in's own values.</summary>
+    /// <summary>The environment categories (CATIDs): Part and Assembly are the stand-in host's part and
+    /// assembly environments, the rest are the stand-in's own values.</summary>
     public static class EnvironmentCategories
     {
         public static readonly Guid Application = new Guid("26618394-09D6-11d1-BA07-080036230602");
