@@ -17,6 +17,7 @@ namespace Tests
     {
         static readonly string SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RoboDK", "Inventor.txt");
         const string PostDialog = @"SOFTWARE\Autodesk\Inventor HSM\ui\post process dialog\";
+        readonly Kept _settings = Kept.File(SettingsFile);
         readonly string _dir = Path.Combine(Path.GetTempPath(), "dalvovan-" + Guid.NewGuid().ToString("N"));
         readonly Inventor.Application _inventor = new Inventor.Application();
         readonly StandardAddInServer _addin = new StandardAddInServer();
@@ -34,6 +35,11 @@ namespace Tests
         public void Dispose()
         {
             if (!_deactivated) _addin.Deactivate();
+            _settings.Dispose();
+            Directory.Delete(_dir, true);
+            // the add-in's exports of the document "part" into the temp folder
+            foreach (string extension in new[] { ".step", ".stl", ".apt" })
+                File.Delete(Path.Combine(Path.GetTempPath(), "part" + extension));
         }
 
         void Open(string part)
@@ -96,7 +102,9 @@ namespace Tests
         public void Load_curves_sends_edges_and_sketch_lines_in_mm_and_cancel_drops_the_picks()
         {
             Settings(StatusUpdate.UPDATE_SIMULATE);
-            Assert.DoesNotContain("AddCurve", Do("LoadCurves", "pick:edge:1", "Cancel"));
+            string cancelled = Do("LoadCurves", "pick:edge:1", "Cancel");
+            Assert.DoesNotContain("AddCurve", cancelled);
+            Assert.EndsWith("dockable window 'KB - DockableWindow #1' hidden", cancelled.Trim());
             string output = Do("LoadCurves", "pick:edge:1", "pick:sketchline:1", "Done");
             Assert.Contains("AddCurve 'Curve' 3x2 under the station, first (10, 10, 10)", output);
             Assert.Contains("AddCurve 'Part Inventor' 3x2 under 'Reference Inventor', first (10, 40, 10)", output);
@@ -114,44 +122,50 @@ namespace Tests
         }
 
         [Fact]
-        public void Load_part_exports_stl_in_mm_when_chosen()
+        public void Load_part_exports_stl_in_mm_when_chosen_and_restores_the_documents_units()
         {
             new Options(CompType.UNSET, null) { ExportFormat = "stl" }.SaveSettings();
-            Open("triangle 0 0 0 100 0 0 0 50 0\n");
+            Open("units in\ntriangle 0 0 0 100 0 0 0 50 0\n");
             string output = Do("LoadPart");
             string stl = Path.Combine(Path.GetTempPath(), "part.stl");
             Assert.Contains("AddFile 'part' from '" + stl + "'", output);
             Assert.Contains("vertex 100 0 0", File.ReadAllText(stl));
+            Assert.Equal(Inventor.UnitsTypeEnum.kInchLengthUnits, _inventor.ActiveDocument.UnitsOfMeasure.LengthUnits);
         }
 
         [Fact]
         public void Load_nc_posts_the_toolpath_loads_it_and_restores_the_post_settings_on_every_path()
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(PostDialog))
+            using (Kept.Key(Registry.CurrentUser, PostDialog))
             {
-                key.SetValue("output folder", _dir);
-                key.SetValue("program name", "2002");
-                key.SetValue("pst path", "mine.cps");
-            }
-            string output = Do("LoadNC");
-            Assert.Contains("part.apt", output);
-            Assert.Equal("mine.cps", Registry.CurrentUser.OpenSubKey(PostDialog).GetValue("pst path"));
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(PostDialog))
+                {
+                    key.SetValue("output folder", _dir);
+                    key.SetValue("program name", "2002");
+                    key.SetValue("pst path", "mine.cps");
+                }
+                string output = Do("LoadNC");
+                Assert.Contains("part.apt", output);
+                Assert.Equal("mine.cps", Registry.CurrentUser.OpenSubKey(PostDialog).GetValue("pst path"));
 
-            Open("vertex 0 0 0\n");
-            Assert.DoesNotContain(".apt", Do("LoadNC"));
-            Assert.Equal("mine.cps", Registry.CurrentUser.OpenSubKey(PostDialog).GetValue("pst path"));
-            Assert.Contains("Command MakeProgs", Do("GenerateProgram"));
+                Open("vertex 0 0 0\n");
+                Assert.DoesNotContain(".apt", Do("LoadNC"));
+                Assert.Equal("mine.cps", Registry.CurrentUser.OpenSubKey(PostDialog).GetValue("pst path"));
+                Assert.Contains("Command MakeProgs", Do("GenerateProgram"));
+            }
         }
 
         [Fact]
-        public void Settings_ok_saves_the_edits_and_closing_discards_them()
+        public void Settings_opens_with_the_export_options_enabled_ok_saves_the_edits_and_closing_discards_them()
         {
             var timer = new Timer { Interval = 100 };
             string text = "";
+            bool exportEnabled = false;
             timer.Tick += (sender, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 if (form == null) return;
+                exportEnabled = form.Controls.Find("groupObjectExport", true).Single().Enabled;
                 form.Controls.Find("txtNameRobot", true).Single().Text = text;
                 if (text == "UR10") ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
                 else form.Close();
@@ -165,6 +179,7 @@ namespace Tests
             var opts = new Options(CompType.UNSET, null);
             opts.LoadSettings();
             Assert.Equal("UR10", opts.NameRobot);
+            Assert.True(exportEnabled);
         }
 
         [Fact]

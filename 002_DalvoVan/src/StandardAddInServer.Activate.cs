@@ -99,6 +99,8 @@ namespace DalvoVan {
                 LoadSelected();
             }
             else {
+                // The dropped picks' list is hidden as Done's LoadSelected hides it.
+                dockableWin.Visible = false;
                 PrepareInteraction();
             }
         }

@@ -340,11 +340,11 @@ namespace DalvoVan {
                 // null and later uses of it will fail.
                 return "";
             }
-            // Forces millimetres on the active document so the geometry passed on below is in mm.
-            // This changes the document's own unit setting.
-            i_inventorDocument.UnitsOfMeasure.LengthUnits = UnitsTypeEnum.kMillimeterLengthUnits;
+            // Keeps the document's own length unit in AiuniyL for the commands to restore, then
+            // forces millimetres on the active document so the geometry passed on below is in mm.
             InvUns = i_inventorDocument.UnitsOfMeasure;
             AiuniyL = InvUns.LengthUnits;
+            i_inventorDocument.UnitsOfMeasure.LengthUnits = UnitsTypeEnum.kMillimeterLengthUnits;
             string type = InvUns.GetStringFromType(AiuniyL);
             return type;
         }
@@ -436,7 +436,7 @@ namespace DalvoVan {
             OPTS.LoadSettings();
             // Exports the document and sends it without any selection step.
             RoboDK.Item model_item = LoadModelToRoboDK(OPTS, i_inventorDocument);
-            // Writes back the unit value captured in LoadModelToRoboDK, after the export that ran
+            // Writes back the document's unit captured in PointersStart, after the export that ran
             // in millimetres.
             i_inventorDocument.UnitsOfMeasure.LengthUnits = AiuniyL;
             //==== set 3D view to view all objects and show RoboDK
@@ -1120,12 +1120,6 @@ namespace DalvoVan {
                 // The target format follows from the file extension.
                 model_doc.SaveAs(temPath, true);
             }
-
-            // Reads units from i_inventorDocument, not from model_doc, so both must refer to the
-            // same document.
-            UnitsOfMeasure InvUns = i_inventorDocument.UnitsOfMeasure;
-
-            AiuniyL = InvUns.LengthUnits;
 
             double status = CANCEL;
             string message = "Unknown Problem";

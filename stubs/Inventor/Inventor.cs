@@ -110,10 +110,6 @@ namespace Inventor
 
     public class Color
     {
-        public Color(int red, int green, int blue) { Red = red; Green = green; Blue = blue; }
-        public int Red { get; }
-        public int Green { get; }
-        public int Blue { get; }
         public double Opacity { get; set; } = 1;
     }
 
@@ -134,7 +130,7 @@ namespace Inventor
 
     public class TransientObjects
     {
-        public Color CreateColor(int Red, int Green, int Blue) => new Color(Red, Green, Blue);
+        public Color CreateColor(int Red, int Green, int Blue) => new Color();
         public TranslationContext CreateTranslationContext() => new TranslationContext();
         public NameValueMap CreateNameValueMap() => new NameValueMap();
         public DataMedium CreateDataMedium() => new DataMedium();
@@ -175,12 +171,28 @@ namespace Inventor
         public string GetStringFromType(UnitsTypeEnum UnitsType) => UnitsType == UnitsTypeEnum.kMillimeterLengthUnits ? "mm" : UnitsType == UnitsTypeEnum.kInchLengthUnits ? "in" : "cm";
     }
 
+    /// <summary>A set of highlighted entities; what it gets or loses prints by the entities' names.</summary>
     public class HighlightSet
     {
+        private readonly Document mDocument;
         internal readonly List<object> Items = new List<object>();
+
+        internal HighlightSet(Document document) => mDocument = document;
+
         public Color Color { get; set; }
-        public void AddItem(object Item) => Items.Add(Item);
-        public void Clear() => Items.Clear();
+
+        public void AddItem(object Item)
+        {
+            Items.Add(Item);
+            Application.Print("highlighted " + mDocument.NameOf(Item));
+        }
+
+        public void Clear()
+        {
+            if (Items.Count > 0)
+                Application.Print("highlight cleared: " + string.Join(", ", Items.Select(mDocument.NameOf)));
+            Items.Clear();
+        }
     }
 
     public class Document
@@ -225,9 +237,16 @@ namespace Inventor
 
         public HighlightSet CreateHighlightSet()
         {
-            var set = new HighlightSet();
+            var set = new HighlightSet(this);
             HighlightSets.Add(set);
             return set;
+        }
+
+        /// <summary>An entity's name as the runner's picks give it, e.g. "edge 2".</summary>
+        internal string NameOf(object entity)
+        {
+            string kind = Entities.First(e => e.Entity == entity).Kind;
+            return kind + " " + (Entities.Where(e => e.Kind == kind).Select(e => e.Entity).ToList().IndexOf(entity) + 1);
         }
 
         /// <summary>Saves a copy in the format the extension names: here, the part's own description.</summary>
@@ -436,14 +455,12 @@ namespace Inventor
 
     public class ControlDefinition
     {
-        public ControlDefinition(string internalName) => InternalName = internalName;
-        public string InternalName { get; }
         public virtual void Execute2(bool Synchronous) { }
     }
 
     public class ButtonDefinition : ControlDefinition
     {
-        public ButtonDefinition(string displayName, string internalName) : base(internalName) => DisplayName = displayName;
+        public ButtonDefinition(string displayName) => DisplayName = displayName;
         public string DisplayName { get; }
         public stdole.IPictureDisp LargeIcon { get; set; }
         public event ButtonDefinitionSink_OnExecuteEventHandler OnExecute;
@@ -463,7 +480,7 @@ namespace Inventor
     public class PostProcessCommand : ControlDefinition
     {
         private readonly Application mApplication;
-        public PostProcessCommand(Application application) : base("INVCAM_COMMAND_POSTPROCESS") => mApplication = application;
+        public PostProcessCommand(Application application) => mApplication = application;
 
         public override void Execute2(bool Synchronous)
         {
@@ -496,7 +513,7 @@ namespace Inventor
 
         public ButtonDefinition AddButtonDefinition(string DisplayName, string InternalName, CommandTypesEnum Classification, object ClientId, string DescriptionText, string ToolTipText, object StandardIcon, object LargeIcon, ButtonDisplayEnum ButtonDisplay)
         {
-            var button = new ButtonDefinition(DisplayName, InternalName);
+            var button = new ButtonDefinition(DisplayName);
             mDefinitions.Add(InternalName, button);
             return button;
         }
@@ -511,8 +528,6 @@ namespace Inventor
 
     public class RibbonPanel
     {
-        public RibbonPanel(string name) => DisplayName = name;
-        public string DisplayName { get; }
         public CommandControls CommandControls { get; } = new CommandControls();
         public bool Visible { get; set; } = true;
     }
@@ -524,7 +539,7 @@ namespace Inventor
 
         public RibbonPanel Add(string DisplayName, string InternalName, string ClientId, string TargetPanelInternalName = "", bool InsertBeforeTargetPanel = false)
         {
-            var panel = new RibbonPanel(DisplayName);
+            var panel = new RibbonPanel();
             mPanels.Add(InternalName, panel);
             return panel;
         }
@@ -564,8 +579,7 @@ namespace Inventor
         private bool mVisible;
         public DockableWindow(string title) => Title = title;
         public string Title { get; }
-        internal object Child;
-        public void AddChild(object hWnd) => Child = hWnd;
+        public void AddChild(object hWnd) { }
         public DockingStateEnum DisabledDockingStates { get; set; }
         public DockingStateEnum DockingState { get; set; }
         public bool ShowVisibilityCheckBox { get; set; }

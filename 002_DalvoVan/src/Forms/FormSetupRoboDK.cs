@@ -5,7 +5,7 @@ using ToolsRoboDKAI;
 namespace DalvoVan.Forms
 {
     /// <summary>
-    /// Chooses the RoboDK project file and the names of the robot, reference frame, tool and
+    /// Chooses the simulator's project file and the names of the robot, reference frame, tool and
     /// program used with it; OK writes them into the given options.
     /// </summary>
     public class FormSetupRoboDK : Form
@@ -16,10 +16,10 @@ namespace DalvoVan.Forms
         public FormSetupRoboDK(Options opts)
         {
             _opts = opts;
-            Text = "Load a RoboDK project";
+            Text = "Load a simulator project";
             Width = 520;
             Height = 260;
-            txtNameRDK = Field("RoboDK project", opts.NameRDK, 0);
+            txtNameRDK = Field("Simulator project", opts.NameRDK, 0);
             txtNameRobot = Field("Robot", opts.NameRobot, 1);
             txtNameRef = Field("Reference frame", opts.NameRef, 2);
             txtNameTool = Field("Tool", opts.NameTool, 3);
@@ -43,7 +43,7 @@ namespace DalvoVan.Forms
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            var f = new OpenFileDialog { Title = "Select a RoboDK project to load", Filter = "RoboDK Station (*.rdk)|*.rdk|All files (*.*)|*.*" };
+            var f = new OpenFileDialog { Title = "Select a simulator project to load", Filter = "Simulator station (*.rdk)|*.rdk|All files (*.*)|*.*" };
             if (f.ShowDialog() == DialogResult.OK)
                 txtNameRDK.Text = f.FileName;
         }

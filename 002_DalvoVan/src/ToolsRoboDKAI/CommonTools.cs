@@ -7,7 +7,7 @@ using RoboDk;
 namespace ToolsRoboDKAI
 {
     /// <summary>
-    /// The RoboDK tools for the Inventor add-in (as ToolsRoboDKSW is for SolidWorks)
+    /// The robot simulator tools for the Inventor add-in (as ToolsRoboDKSW is for SolidWorks)
     /// </summary>
     public class CommonTools
     {

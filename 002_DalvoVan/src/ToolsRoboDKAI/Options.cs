@@ -6,12 +6,13 @@ using System.Reflection;
 
 namespace ToolsRoboDKAI
 {
-    /// <summary>What a command builds: a curve-follow or a point-follow project, or neither.</summary>
+    /// <summary>What a command builds: a curve-follow or a point-follow project, or neither; numbered
+    /// as the Solid Edge tools' CompType, so FROM_POINTS is 0.</summary>
     public enum CompType
     {
-        UNSET,
-        FROM_CURVE,
-        FROM_POINTS
+        UNSET = -1,
+        FROM_POINTS,
+        FROM_CURVE
     }
 
     /// <summary>
