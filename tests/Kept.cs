@@ -35,11 +35,18 @@ namespace Tests
             Dictionary<string, (object Value, RegistryValueKind Kind)> saved;
             using (RegistryKey key = root.OpenSubKey(path))
                 saved = key?.GetValueNames().ToDictionary(name => name, name => (key.GetValue(name), key.GetValueKind(name)));
+            // the outermost key of the path that is not there yet: removed with all under it
+            string[] parts = path.Split('\\');
+            string missing = Enumerable.Range(1, parts.Length).Select(n => string.Join("\\", parts.Take(n))).FirstOrDefault(prefix =>
+            {
+                using (RegistryKey key = root.OpenSubKey(prefix))
+                    return key == null;
+            });
             return new Kept(() =>
             {
                 if (saved == null)
                 {
-                    root.DeleteSubKeyTree(path, false);
+                    root.DeleteSubKeyTree(missing, false);
                     return;
                 }
                 using (RegistryKey key = root.CreateSubKey(path))

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Text.RegularExpressions;
@@ -13,17 +14,35 @@ using AdvancedScan = VXelementsAdvancedScanApi.ApiManager;
 
 namespace Tests
 {
-    /// <summary>006 and 010 connected to the scanner-application stand-in, started first as a user would.</summary>
-    public class VXelementsTests
+    /// <summary>006 and 010 connected to the scanner-application stand-in, started first as a user would;
+    /// the tests' folder holds the libraries only, as a client's would.</summary>
+    public class VXelementsTests : IDisposable
     {
+        // where the application marks itself installed, and the productivity station's options
+        readonly Kept[] _keys =
+        {
+            Kept.Key(Registry.LocalMachine, @"Software\Zennofen\VXelements"),
+            Kept.Key(Registry.LocalMachine, @"Software\Zennofen\Dispatcher"),
+            Kept.Key(Registry.CurrentUser, @"Software\Zennofen\Dispatcher\Options")
+        };
+
+        public void Dispose()
+        {
+            foreach (Kept key in _keys)
+                key.Dispose();
+            // the clients' IPC channels (Unix sockets) named after this process
+            foreach (string client in new[] { "VXelementsApiClient", "VXelementsDispatcherClient" })
+                File.Delete(Path.Combine(Path.GetTempPath(), client + Process.GetCurrentProcess().Id));
+        }
+
         /// <summary>Runs the body with the application started, then closes it and waits for the clients to notice.</summary>
         static void WithApplication(Action body, params string[] args)
         {
-            VXelementsStandIn.Program.Start(args);
+            Process application = ScannerApplication.Start("../stubs/VXelements/Application", args);
             try { body(); }
             finally
             {
-                VXelementsStandIn.Program.Stop(Array.IndexOf(args, "dispatcher") >= 0 ? "VXelementsApiDispatcher" : "VXelementsApiImplementation");
+                ScannerApplication.Stop(application);
                 for (int i = 0; i < 50 && (Robotization.IsConnected || AdvancedScan.IsConnected); i++)
                     Thread.Sleep(100);
             }
@@ -33,7 +52,7 @@ namespace Tests
             (VXelementsException.Cause)Enum.Parse(typeof(VXelementsException.Cause), Assert.Throws<VXelementsException>(action).Message);
 
         [Fact]
-        public void Robotization_scans_raises_the_scan_changes_saves_the_model_and_reports_the_disconnection()
+        public void Robotization_scans_raises_the_scan_changes_gives_its_results_saves_the_model_and_reports_the_disconnection()
         {
             string file = Path.Combine(Path.GetTempPath(), "vx-" + Guid.NewGuid().ToString("N") + ".stl");
             var statuses = new List<ScanStatus>();
@@ -46,13 +65,16 @@ namespace Tests
                 IVXscanRobotization scanner = Robotization.VXelements.VXscanRobotization;
                 scanner.ScanChangedWithInformationEvent.Add(new ScanInformationEventInvoker(s => { statuses.Add(s.Status); scan = s; }));
                 Assert.Equal(StartScanResult.OK, scanner.StartScanSync());
+                Assert.Equal(250, scanner.DistanceRange.InRangeCloseDistance);
                 Thread.Sleep(600);
+                Assert.NotEqual(0, scanner.ScanStatistics.ScanRate);
                 Assert.Equal(StopScanResult.OK, scanner.StopScanSync());
                 scanner.SaveTriangleModel(scan, file, FileFormat.Stl);
                 Assert.Equal(new[] { ScanStatus.InProgress, ScanStatus.Reconstructing, ScanStatus.Available }, statuses.ToArray());
                 Assert.StartsWith("solid scan" + scan.UniqueId, File.ReadAllText(file));
-                Assert.Equal(scanner.get_TriangleModel(scan).TriangleCount, Regex.Matches(File.ReadAllText(file), "endfacet").Count);
+                Assert.NotEmpty(Regex.Matches(File.ReadAllText(file), "endfacet"));
             });
+            File.Delete(file);
             Assert.True(disconnected.WaitOne(5000));
             Assert.Equal(VXelementsException.Cause.NoConnection, Cause(() => _ = Robotization.VXelements));
         }
@@ -114,6 +136,7 @@ namespace Tests
                 Assert.Equal(NewScanResult.OK, result.Key);
                 Assert.Equal(ScanStatus.New, result.Value.Status);
             }, "dispatcher"));
+            Directory.Delete(data, true);
         }
     }
 }

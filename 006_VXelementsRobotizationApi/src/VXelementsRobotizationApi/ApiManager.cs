@@ -111,7 +111,7 @@ public class ApiManager
       TypeFilterLevel = TypeFilterLevel.Full
     };
     ApiManager.mpIpcChannel = new IpcChannel(properties, (IClientChannelSinkProvider) clt, (IServerChannelSinkProvider) srv);
-    ChannelServices.RegisterChannel((IChannel) ApiManager.mpIpcChannel, false);
+    ChannelServices.RegisterChannel((IChannel) ApiManager.mpIpcChannel, Type.GetType("Mono.Runtime") == null);
     try
     {
       ApiManager.mpVXelements = (IVXelements) Activator.GetObject(typeof (IVXelements), "ipc://VXelementsApiChannel/VXelementsObject");
@@ -183,7 +183,7 @@ public class ApiManager
       TypeFilterLevel = TypeFilterLevel.Full
     };
     ApiManager.mpIpcChannel = new IpcChannel(properties, (IClientChannelSinkProvider) clt, (IServerChannelSinkProvider) srv);
-    ChannelServices.RegisterChannel((IChannel) ApiManager.mpIpcChannel, false);
+    ChannelServices.RegisterChannel((IChannel) ApiManager.mpIpcChannel, Type.GetType("Mono.Runtime") == null);
     try
     {
       ApiManager.mpVXelements = (IVXelements) Activator.GetObject(typeof (IVXelements), "ipc://VXelementsDispatcherChannel/VXelementsDispatcherObject");

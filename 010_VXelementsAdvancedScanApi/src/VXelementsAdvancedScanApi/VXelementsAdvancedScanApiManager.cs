@@ -235,7 +235,7 @@ namespace VXelementsAdvancedScanApi
                 lpServerSinkProv.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Full;
 
                 mpChannel = new IpcChannel(loChannelprop, lpClientSinkProv, lpServerSinkProv);
-                ChannelServices.RegisterChannel(mpChannel, false);
+                ChannelServices.RegisterChannel(mpChannel, Type.GetType("Mono.Runtime") == null);
 
                 try
                 {

@@ -116,18 +116,9 @@ namespace VXelementsApi.Types
 
     public enum FileFormat { Stl }
 
-    public interface ITriangleModel
-    {
-        int TriangleCount { get; }
-    }
+    public interface ITriangleModel { }
 
-    public interface IPointsModel
-    {
-        int PointCount { get; }
-    }
+    public interface IPointsModel { }
 
-    public interface IPositioningTargets
-    {
-        IPose3d Position { get; }
-    }
+    public interface IPositioningTargets { }
 }

@@ -8,6 +8,7 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
@@ -19,33 +20,8 @@ namespace VXelementsStandIn
 {
     public static class Program
     {
-        /// <summary>Starts the application (as a user would before connecting) and waits until it is ready.</summary>
-        public static Process Start(params string[] args)
-        {
-            string arguments = "\"" + typeof(Program).Assembly.Location + "\" " + string.Join(" ", args);
-            Process process = Process.Start(new ProcessStartInfo("mono", arguments) { UseShellExecute = false, RedirectStandardOutput = true });
-            ManualResetEvent ready = new ManualResetEvent(false);
-            process.OutputDataReceived += (sender, e) =>
-            {
-                if (e.Data != null)
-                    Console.WriteLine(e.Data);
-                ready.Set();
-            };
-            process.BeginOutputReadLine();
-            if (!ready.WaitOne(30000) || process.HasExited)
-                throw new InvalidOperationException("the scanner application did not start");
-            return process;
-        }
-
-        /// <summary>Ends the application as closing its window would.</summary>
-        public static void Stop(string name = "VXelementsApiImplementation")
-        {
-            foreach (Process process in Process.GetProcessesByName(name))
-            {
-                process.Kill();
-                process.WaitForExit();
-            }
-        }
+        [DllImport("libc")]
+        private static extern int prctl(int option, int signal);
 
         private static int Main(string[] args)
         {
@@ -68,6 +44,9 @@ namespace VXelementsStandIn
                 child.WaitForExit();
                 return child.ExitCode;
             }
+            // The first process, the one its starter knows, waits for this one: when it is ended, so
+            // is this one (PR_SET_PDEATHSIG, SIGKILL).
+            prctl(1, 9);
 
             int version = VXelementsApi.IVXelements.ApiVersion;
             foreach (string arg in args)

@@ -74,6 +74,7 @@ namespace VXelementsStandIn
                 else
                     mScanner.Scans.Last().Points.Add(words.Select(w => double.Parse(w, CultureInfo.InvariantCulture)).ToArray());
             }
+            mScanner.NextId = mScanner.Scans.Select(s => s.UniqueId).DefaultIfEmpty(0u).Max() + 1;
             Console.WriteLine($"[VXelements] session loaded from {FileName}: {mScanner.Scans.Count} scan(s)");
         }
 
@@ -112,8 +113,17 @@ namespace VXelementsStandIn
         internal bool SurfaceScanEnabled = true, PointScanEnabled = true;
         internal ScanMode Mode;
 
-        public int PointCount => PointScanEnabled ? Points.Count : 0;
-        public int TriangleCount => SurfaceScanEnabled ? Math.Max(0, Points.Count / Columns - 1) * (Columns - 1) * 2 : 0;
+        internal int TriangleCount => SurfaceScanEnabled ? Math.Max(0, Points.Count / Columns - 1) * (Columns - 1) * 2 : 0;
+
+        /// <summary>A scan also travels inside a result passed by value (NewScan's pair), where the client
+        /// casts it to nothing: it goes typed by IScanInformation, which the clients have, so that they
+        /// can call it without this application's types (Mono would leave the proxy without it).</summary>
+        public override System.Runtime.Remoting.ObjRef CreateObjRef(Type requestedType)
+        {
+            System.Runtime.Remoting.ObjRef reference = base.CreateObjRef(requestedType);
+            reference.TypeInfo.TypeName = typeof(IScanInformation).AssemblyQualifiedName;
+            return reference;
+        }
 
         /// <summary>Writes the triangles over the grid of points (rows of Columns points) as ASCII STL.</summary>
         internal void SaveStl(string fileName)
@@ -148,27 +158,30 @@ namespace VXelementsStandIn
         public override object InitializeLifetimeService() => null;
     }
 
-    [Serializable]
-    public class ScanStatistics : IScanStatistics
+    // The results below reach the clients by reference, as the other objects do: a client knows
+    // them only by their interfaces.
+    public class ScanStatistics : MarshalByRefObject, IScanStatistics
     {
         public ScanStatistics(float rate) => ScanRate = rate;
         public float ScanRate { get; }
+        public override object InitializeLifetimeService() => null;
     }
 
-    [Serializable]
-    public class DistanceRange : IDistanceRange
+    public class DistanceRange : MarshalByRefObject, IDistanceRange
     {
         public double TooCloseDistance => 200;
         public double InRangeCloseDistance => 250;
         public double InRangeFarDistance => 350;
         public double TooFarDistance => 400;
+        public override object InitializeLifetimeService() => null;
     }
 
-    [Serializable]
-    public class PositioningTarget : IPositioningTargets
+    /// <summary>A positioning target at a point of the plane (mm).</summary>
+    public class PositioningTarget : MarshalByRefObject, IPositioningTargets
     {
-        public PositioningTarget(IPose3d position) => Position = position;
-        public IPose3d Position { get; }
+        internal readonly double X, Y;
+        public PositioningTarget(double x, double y) { X = x; Y = y; }
+        public override object InitializeLifetimeService() => null;
     }
 
     public class Scanner : MarshalByRefObject, IVXscanRobotization, IVXelementsAdvancedScan
@@ -179,7 +192,7 @@ namespace VXelementsStandIn
         private readonly List<PositioningTarget> mTargets = new List<PositioningTarget>();
         private Scan mCurrent;
         private Timer mTimer;
-        private uint mNextId = 1;
+        internal uint NextId = 1;
         private int mRow;
 
         public Scanner(bool productivityStation) => mProductivityStation = productivityStation;
@@ -222,7 +235,7 @@ namespace VXelementsStandIn
         public IScanStatistics ScanStatistics => new ScanStatistics(mCurrent != null ? 10 * Scan.Columns : 0);
         public bool AutomaticDiagnosticMode { get; set; }
         public bool IsScanWindowVisible { get; private set; }
-        public IPositioningTargets[] Targets { get { lock (this) return mTargets.ToArray(); } }
+        public IPositioningTargets[] Targets { get { lock (this) return mTargets.ToArray<IPositioningTargets>(); } }
 
         public void HideScanWindow()
         {
@@ -240,7 +253,7 @@ namespace VXelementsStandIn
             {
                 if (mCurrent != null || Calibration.IsCalibrationStarted)
                     return StartScanResult.NotReady;
-                mCurrent = Scans.FirstOrDefault(s => s.Status == ScanStatus.New) ?? new Scan(mNextId++);
+                mCurrent = Scans.FirstOrDefault(s => s.Status == ScanStatus.New) ?? new Scan(NextId++);
                 if (!Scans.Contains(mCurrent))
                     Scans.Add(mCurrent);
                 mCurrent.Status = ScanStatus.InProgress;
@@ -266,8 +279,9 @@ namespace VXelementsStandIn
                 ScannerPose = new Pose3d(0, y, Standoff, 180, 0, 0);
                 for (int c = 0; c < Scan.Columns && !ScanPositioningTargetsOnly; c++)
                     scan.Points.Add(new[] { (c - Scan.Columns / 2) * Step, y, 0 });
-                if (mRow % 5 == 1)
-                    mTargets.Add(new PositioningTarget(new Pose3d(Scan.Columns * Step, y, 0, 0, 0, 0)));
+                // a target already known (from an earlier scan) is not added again
+                if (mRow % 5 == 1 && !mTargets.Any(t => t.X == Scan.Columns * Step && t.Y == y))
+                    mTargets.Add(new PositioningTarget(Scan.Columns * Step, y));
             }
             VXelementsObject.Raise(ScannerPoseChangedEvent.Raise);
         }
@@ -322,7 +336,7 @@ namespace VXelementsStandIn
                     return new KeyValuePair<NewScanResult, IScanInformation>(NewScanResult.NotConnectedToProductivityStation, null);
                 if (mCurrent != null)
                     return new KeyValuePair<NewScanResult, IScanInformation>(NewScanResult.NotReady, null);
-                Scan scan = new Scan(mNextId++);
+                Scan scan = new Scan(NextId++);
                 Scans.Add(scan);
                 return new KeyValuePair<NewScanResult, IScanInformation>(NewScanResult.OK, scan);
             }
@@ -367,7 +381,7 @@ namespace VXelementsStandIn
         {
             if (!File.Exists(ScaleBarFile))
                 throw new FileNotFoundException("scale bar file not found", ScaleBarFile);
-            Begin($"{Trajectory}, C-Track {CTrackIndex}");
+            Begin($"{Trajectory}, tracker {CTrackIndex}");
         }
 
         [Obsolete("Method is deprecated", true)]

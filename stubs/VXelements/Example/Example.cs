@@ -1,9 +1,12 @@
 // Example for the scanner client libraries against the scanner-application stand-in: starts the
-// application, connects, runs a scan, saves its model (006) or reads its targets (010), prints
-// what came back, then closes the application and shows the client's Disconnected event.
+// application from its build folder, connects, runs a scan, saves its model (006) or counts its
+// positioning targets (010), prints what came back, then closes the application (the process it
+// started) and shows the client's Disconnected event.
 //   MONO_IOMAP=all mono VXelementsExample.exe robotization|advancedscan [model.stl]
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using VXelementsApi;
 using VXelementsApi.Types;
@@ -14,7 +17,7 @@ internal static class Example
     private static void Main(string[] args)
     {
         ManualResetEvent disconnected = new ManualResetEvent(false);
-        VXelementsStandIn.Program.Start();
+        Process application = ScannerApplication.Start("../Application");
         if (args.Length > 0 && args[0] == "advancedscan")
         {
             VXelementsAdvancedScanApi.ApiManager.Disconnected += () => disconnected.Set();
@@ -25,8 +28,7 @@ internal static class Example
             Thread.Sleep(1000);
             scan.StopScan();
             Console.WriteLine($"scan window visible: {scan.IsScanWindowVisible}");
-            foreach (IPositioningTargets target in scan.Targets)
-                Console.WriteLine($"positioning target at {target.Position}");
+            Console.WriteLine($"{scan.Targets.Length} positioning targets");
             scan.HideScanWindow();
         }
         else
@@ -43,14 +45,17 @@ internal static class Example
                 last = scan;
             }));
             Console.WriteLine($"start: {scanner.StartScanSync()}, standoff {scanner.StandoffDistance} mm");
+            IDistanceRange range = scanner.DistanceRange;
+            Console.WriteLine($"in range from {range.InRangeCloseDistance} to {range.InRangeFarDistance} mm");
             Thread.Sleep(1000);
+            Console.WriteLine($"scan rate {scanner.ScanStatistics.ScanRate}");
             Console.WriteLine($"scanner pose {scanner.ScannerPose}");
             Console.WriteLine($"stop: {scanner.StopScanSync()}");
             string file = Path.GetFullPath(args.Length > 1 ? args[1] : "model.stl");
             scanner.SaveTriangleModel(last, file, FileFormat.Stl);
-            Console.WriteLine($"{scanner[last].PointCount} points, {scanner.get_TriangleModel(last).TriangleCount} triangles in {file} ({new FileInfo(file).Length} bytes)");
+            Console.WriteLine($"{File.ReadLines(file).Count(l => l == "endfacet")} triangles in {file} ({new FileInfo(file).Length} bytes)");
         }
-        VXelementsStandIn.Program.Stop();
+        ScannerApplication.Stop(application);
         Console.WriteLine(disconnected.WaitOne(5000) ? "disconnected" : "still connected");
     }
 }
