@@ -11,46 +11,14 @@ using Xunit;
 namespace Tests
 {
     /// <summary>001's add-in as the Solid Edge host runner joins it: ribbon ids 0-6, 100 (Done), 101 (Cancel).</summary>
-    public class RensaRoTests : IDisposable
+    public class RensaRoTests : SolidEdgeAddInTests
     {
-        static readonly string SettingsFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "RoboDK", "SolidEdge.txt");
-        readonly Kept _settings = Kept.File(SettingsFile);
-        readonly string _dir = Path.Combine(Path.GetTempPath(), "rensaro-" + Guid.NewGuid().ToString("N"));
-        readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
-        readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn();
-        readonly ISolidEdgeAddIn _addin = new RensaRo.RensaRo();
-        readonly SolidEdgeDocument _document;
-        readonly string _connected;
-
-        public RensaRoTests()
+        public RensaRoTests() : base("rensaro", new RensaRo.RensaRo(), dir =>
+            new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile(dir, "RR"), NameRobot = "RR", UpdateLevel = StatusUpdate.UPDATE_GENERATE }.SaveSettings())
         {
-            Directory.CreateDirectory(_dir);
-            File.Delete(SettingsFile);
-            new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile(_dir, "RR"), NameRobot = "RR", UpdateLevel = StatusUpdate.UPDATE_GENERATE }.SaveSettings();
-            File.WriteAllText(Path.Combine(_dir, "part.txt"), "vertex 0 0 10\nvertex 100 0 10\nedge 10 10 10 90 10 10\nface 0 0 10 0 0 1\nface 100 0 0 1 0 0\nsketch 10\nsketchline 10 40 90 40\n");
-            _document = _application.Open(Path.Combine(_dir, "part.txt"));
-            _connected = Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
         }
 
-        public void Dispose()
-        {
-            Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
-            _settings.Dispose();
-            Directory.Delete(_dir, true);
-        }
-
-        string Do(params string[] actions) => Simulator.RemoveSavedCopies(Simulator.Capture(() =>
-        {
-            foreach (string action in actions)
-            {
-                string[] words = action.Split(':');
-                if (words[0] == "pick") _application.Pick(words[1], int.Parse(words[2]));
-                else if (words[0] == "enter") _application.Key((short)Keys.Enter);
-                else if (words[0] == "esc") _application.Escape();
-                else if (words[0] == "ctrl") _application.Key((short)Keys.ControlKey, words[1] == "down", words[1] == "up");
-                else Program.Command(_addInObject, _application, int.Parse(action));
-            }
-        }));
+        protected override int CommandId(string action) => int.Parse(action);
 
         [Fact]
         public void Connect_loads_the_ribbon_from_its_xml_with_done_and_cancel_disabled()

@@ -13,47 +13,16 @@ using Xunit;
 namespace Tests
 {
     /// <summary>008's add-in as the Solid Edge host runner joins it: a part file, ribbon commands, picks.</summary>
-    public class TelraZoTests : IDisposable
+    public class TelraZoTests : SolidEdgeAddInTests
     {
-        static readonly string SettingsFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "RoboDK", "SolidEdge.txt");
-        readonly Kept _settings = Kept.File(SettingsFile);
-        readonly string _dir = Path.Combine(Path.GetTempPath(), "telrazo-" + Guid.NewGuid().ToString("N"));
-        readonly SolidEdgeStandIn.Application _application = new SolidEdgeStandIn.Application();
-        readonly SolidEdgeStandIn.AddIn _addInObject = new SolidEdgeStandIn.AddIn();
-        readonly MyAddIn _addin = new MyAddIn();
-        readonly SolidEdgeDocument _document;
-        readonly string _connected;
-
-        public TelraZoTests()
+        public TelraZoTests() : base("telrazo", new MyAddIn())
         {
-            Directory.CreateDirectory(_dir);
-            File.Delete(SettingsFile);
-            File.WriteAllText(Path.Combine(_dir, "part.txt"), "vertex 0 0 10\nvertex 100 0 10\nedge 10 10 10 90 10 10\nface 0 0 10 0 0 1\nface 100 0 0 1 0 0\nsketch 10\nsketchline 10 40 90 40\n");
-            _document = _application.Open(Path.Combine(_dir, "part.txt"));
-            _connected = Simulator.Capture(() => Program.Connect(_application, _document, _addInObject, _addin));
         }
 
-        public void Dispose()
-        {
-            Simulator.Capture(() => Program.Disconnect(_document, _addInObject, _addin));
-            _settings.Dispose();
-            Directory.Delete(_dir, true);
-        }
+        protected override int CommandId(string action) => (int)Enum.Parse(typeof(MyCommandIds), action);
 
         void Settings(StatusUpdate update) =>
             new Options(CompType.UNSET, null) { NameRDK = Simulator.StationFile(_dir, "SE"), NameRobot = "SE", UpdateLevel = update }.SaveSettings();
-
-        string Do(params string[] actions) => Simulator.RemoveSavedCopies(Simulator.Capture(() =>
-        {
-            foreach (string action in actions)
-            {
-                string[] words = action.Split(':');
-                if (words[0] == "pick") _application.Pick(words[1], int.Parse(words[2]));
-                else if (words[0] == "enter") _application.Key((short)Keys.Enter);
-                else if (words[0] == "esc") _application.Escape();
-                else Program.Command(_addInObject, _application, (int)Enum.Parse(typeof(MyCommandIds), action));
-            }
-        }));
 
         [Fact]
         public void Connect_adds_the_commands_with_finish_disabled_until_picking_and_disconnect_detaches()
@@ -64,7 +33,7 @@ namespace Tests
             Assert.Contains("'Finish' is disabled", Do("Finish"));
             Assert.DoesNotContain("disabled", Do("LoadPoints", "Cancel"));
             Assert.Contains("'Cancel' is disabled", Do("Cancel"));
-            Assert.NotNull(_addin.MyViewOverlay3D);
+            Assert.NotNull(((MyAddIn)_addin).MyViewOverlay3D);
             Assert.Single(_addInObject.Sinks<ISEAddInEventsEx2>());
         }
 
