@@ -39,6 +39,7 @@ internal class Module
       }
       str1 = str2;
     }
+    ppKey?.Close();
     return str1;
   }
 }

@@ -258,7 +258,7 @@ public class ApiManager
   {
     PROCESS_INFORMATION lpProcessInformation = new PROCESS_INFORMATION();
     STARTUPINFO lpStartupInfo = new STARTUPINFO();
-    PInvoke.Kernel32.CreateProcess(pProcessName, pArguments, System.IntPtr.Zero, System.IntPtr.Zero, false, 0U, System.IntPtr.Zero, pCurrentDirectory, ref lpStartupInfo, ref lpProcessInformation);
+    PInvoke.Kernel32.CreateProcess(pProcessName, "\"" + pProcessName + "\" " + pArguments, System.IntPtr.Zero, System.IntPtr.Zero, false, 0U, System.IntPtr.Zero, pCurrentDirectory, ref lpStartupInfo, ref lpProcessInformation);
     PInvoke.Kernel32.CloseHandle(lpProcessInformation.hProcess);
     PInvoke.Kernel32.CloseHandle(lpProcessInformation.hThread);
   }

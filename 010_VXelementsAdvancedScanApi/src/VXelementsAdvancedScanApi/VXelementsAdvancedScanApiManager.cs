@@ -347,7 +347,7 @@ namespace VXelementsAdvancedScanApi
             STARTUPINFO structSTARTUPINFO = new STARTUPINFO();
 
             Kernel32.CreateProcess(pProcessName,
-               pArguments,
+               "\"" + pProcessName + "\" " + pArguments,
                IntPtr.Zero,
                IntPtr.Zero,
                false,
