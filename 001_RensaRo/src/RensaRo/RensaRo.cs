@@ -95,8 +95,6 @@ namespace RensaRo
 			// sheet metal environments get ribbons but no mouse events.
 			if(environment.GetCategoryId().Equals(EnvironmentCategories.Part))
             {
-                _cmd = _application.CreateCommand(2);
-                _cmd.Start();
                 ConnectMouse();
             }
             

@@ -127,7 +127,7 @@ namespace RensaRo
             _application = SolidEdgeCommunity.AddIn.SolidEdgeAddIn.Instance.Application;
             _connectionPointController = new SolidEdgeCommunity.ConnectionPointController(this);
 
-            if (version.Major < 106)
+            if (version.Major < 106 && _buttonBoundingBox != null)
             {
                 _buttonBoundingBox.Enabled = false;
             }
@@ -347,6 +347,7 @@ namespace RensaRo
                 _cmd.Done = true;
                 _cmd = null;
             }
+            _connectionPointController?.UnadviseAllSinks();
 
             // Refreshes the active window so removed highlights disappear at once. The overlay is
             // created if the window has none yet.
@@ -633,12 +634,10 @@ namespace RensaRo
                         curHighlightedFaces = pPart.HighlightSets.Add();
                     }
 
-                    // This repopulates the new set from every face picked so far. The body tested
-                    // is always the one just clicked, not the body of facef.
+                    // This repopulates the new set from the faces picked so far on the clicked body.
                     foreach (SolidEdgeGeometry.Face facef in curFaces)
                     {
-                        CurrentBodyId = face.Body;
-                        if (UniqueAssemblyIdentifersFaces.Contains(CurrentBodyId))
+                        if (Equals(facef.Body, CurrentBodyId))
                         { curHighlightedFaces.AddItem(facef); }
                     }
                 }

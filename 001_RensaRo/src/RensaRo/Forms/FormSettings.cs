@@ -195,6 +195,8 @@ namespace RensaRo.Forms
             OPTS.RDK_COM = (int)this.numPort.Value;
             OPTS.RemoveDistanceMM = (double)this.numDistToleranceMin.Value;
             OPTS.AddDistanceMM = (double)this.numDistToleranceMax.Value;
+            // A format typed into the combo box raises no SelectedIndexChanged.
+            OPTS.ExportFormat = cmbExportFormat.Text;
 
             // CopyFrom writes into the caller's existing instance rather than replacing it, so any
             // reference the caller kept sees the new values.
