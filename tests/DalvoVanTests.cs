@@ -167,6 +167,7 @@ namespace Tests
                 if (form == null) return;
                 exportEnabled = form.Controls.Find("groupObjectExport", true).Single().Enabled;
                 form.Controls.Find("txtNameRobot", true).Single().Text = text;
+                form.Controls.Find("cmbExportFormat", true).Single().Text = text == "UR10" ? "wrl" : "stl";
                 if (text == "UR10") ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
                 else form.Close();
             };
@@ -179,6 +180,7 @@ namespace Tests
             var opts = new Options(CompType.UNSET, null);
             opts.LoadSettings();
             Assert.Equal("UR10", opts.NameRobot);
+            Assert.Equal("wrl", opts.ExportFormat);
             Assert.True(exportEnabled);
         }
 

@@ -684,6 +684,7 @@ namespace DalvoVan {
                 objType == ObjectTypeEnum.kSketchEllipse3DProxyObject ||
                 objType == ObjectTypeEnum.kSketchEllipticalArc3DObject ||
                 objType == ObjectTypeEnum.kSketchEllipticalArc3DProxyObject ||
+                objType == ObjectTypeEnum.kSketchEquationCurve3DObject ||
                 objType == ObjectTypeEnum.kSketchEquationCurve3DProxyObject ||
                 objType == ObjectTypeEnum.kSketchArcObject ||
                 objType == ObjectTypeEnum.kSketchArcProxyObject ||

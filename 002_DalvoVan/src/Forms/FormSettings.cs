@@ -187,6 +187,8 @@ namespace DalvoVan.Forms
             OPTS.ToleranceMM = (double)numToleranceMM.Value;
             OPTS.NormalCalcToleranceMM = (double)numNormalsToleranceMM.Value;
             OPTS.RDK_COM = (int)numPort.Value;
+            // A format typed into the combo box raises no SelectedIndexChanged.
+            OPTS.ExportFormat = cmbExportFormat.Text;
 
             // Copy into the existing object rather than replacing it, so references held elsewhere
             // see the new settings.

@@ -174,7 +174,7 @@ namespace ToolsRoboDKAI
 
         public static void RoboDK_Item_MapTopAsZ(RoboDK.Item item, bool apply_mapping)
         {
-            if (apply_mapping)
+            if (apply_mapping && item != null)
             {
                 // Rotates only the geometry, not the item's frame: 90 degrees about Y then 90
                 // degrees about Z, so the part's top axis lands on Z while the item keeps its
@@ -431,7 +431,8 @@ namespace ToolsRoboDKAI
                 }
             }
 
-            // obj_curve stays null if list_mat is empty and no joined item was given.
+            // obj_curve stays null if list_mat is empty and no joined item was given; nothing is
+            // then mapped.
             RoboDK_Item_MapTopAsZ(obj_curve, opt.MapTopAsZ);
 
             // Update the CAM program, simulate or produce programs
