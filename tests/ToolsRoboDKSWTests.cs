@@ -28,14 +28,14 @@ namespace Tests
         static Face TopPlane(double z) => new Face(Surface.Plane(new double[] { 0, 0, z }, new double[] { 0, 0, 1 }));
 
         [Fact]
-        public void Points_2_Mat_gives_mm_with_normals_only_when_faces_are_picked()
+        public void Points_2_Mat_gives_mm_with_normals_when_faces_or_planes_are_picked()
         {
             var opt = new Options();
             var mats = new List<Mat>();
             var points = Points(new double[] { 0.05, 0, 0.01 }, new double[] { 0, 0.05, 0.01 }, new double[] { -0.05, 0, 0.01 });
             CommonTools.Points_2_Mat(opt, points, new List<Face>(), new List<RefPlane> { new RefPlane(new MathTransform(Identity, new double[3])) }, Math, mats);
             CommonTools.Points_2_Mat(opt, points, new List<Face> { Cylinder() }, new List<RefPlane>(), Math, mats);
-            Assert.Equal(3, mats[0].rows);
+            Assert.Equal(1, mats[0][5, 0], 9);
             Assert.Equal(6, mats[1].rows);
             Assert.Equal(50, mats[1][0, 0], 9);
             Assert.Equal(10, mats[1][2, 0], 9);
@@ -44,6 +44,7 @@ namespace Tests
 
             opt.CurveZigZag = true;
             CommonTools.Points_2_Mat(opt, points, new List<Face>(), new List<RefPlane>(), Math, mats);
+            Assert.Equal(3, mats[2].rows);
             Assert.Equal(-50, mats[2][0, 0], 9);
             Assert.Equal(50, mats[2][0, 2], 9);
         }
@@ -78,7 +79,7 @@ namespace Tests
             n = CommonTools.Calculate_Normal(opt, Math.CreatePoint(new double[] { 0.05, 0, 0.0405 }), new List<Face> { Cylinder(), TopPlane(0.04) }, new List<RefPlane>(), Math);
             Assert.Equal(new double[] { 1, 0, 1 }, n);
             opt.InvertNormals = true;
-            n = CommonTools.Calculate_Normal(opt, onWall, new List<Face> { new Face(Surface.Plane(new double[] { 0, 0, 0 }, new double[] { 0, 0, 1 }), inSurfaceSense: true) }, new List<RefPlane>(), Math);
+            n = CommonTools.Calculate_Normal(opt, onWall, new List<Face> { new Face(Surface.Plane(new double[] { 0, 0, 0 }, new double[] { 0, 0, 1 }), inSurfaceSense: false) }, new List<RefPlane>(), Math);
             Assert.Equal(new double[] { 0, 0, 1 }, n);
         }
 
@@ -94,7 +95,7 @@ namespace Tests
 
             // A face of a component turned 90 degrees about X: its local Z normal is -Y in the assembly.
             var turned = new Component2(new MathTransform(new double[] { 1, 0, 0, 0, 0, -1, 0, 1, 0 }, new double[] { 0, 0, 0 }));
-            var face = new Face(Surface.Plane(new double[] { 0, 0, 0 }, new double[] { 0, 0, 1 }), false, turned);
+            var face = new Face(Surface.Plane(new double[] { 0, 0, 0 }, new double[] { 0, 0, 1 }), true, turned);
             n = CommonTools.Calculate_Normal(opt, Math.CreatePoint(new double[] { 0, -0.01, 0 }), new List<Face> { face }, new List<RefPlane>(), Math);
             Assert.Equal(-1, n[1], 9);
         }
@@ -159,10 +160,11 @@ namespace Tests
             Assert.Contains("setPose 'Ref absolute' [1000, 0, 0]", printed);
         }
 
-        static string SendPoints(Options opt)
+        static string SendPoints(Options opt, bool picked = true)
         {
             var mats = new List<Mat>();
-            CommonTools.Points_2_Mat(opt, Points(new double[] { 0.05, 0, 0.01 }), new List<Face> { Cylinder() }, new List<RefPlane>(), Math, mats);
+            if (picked)
+                CommonTools.Points_2_Mat(opt, Points(new double[] { 0.05, 0, 0.01 }), new List<Face> { Cylinder() }, new List<RefPlane>(), Math, mats);
             double status = 0;
             string message = "";
             RoboDK.Item joined = null;
@@ -194,6 +196,9 @@ namespace Tests
             Assert.Contains("MakeProgram: Program 'Mat part' generated", SendPoints(opt));
             opt.UpdateLevel = StatusUpdate.UPDATE_SEND;
             Assert.Contains("generated and sent to the robot", SendPoints(opt));
+            // With nothing picked there is no object to map.
+            opt.MapTopAsZ = true;
+            Assert.DoesNotContain("setGeometryPose", SendPoints(opt, false));
 
             opt.NameRobot = "missing";
             opt.NameObject = "Mat part 2";

@@ -21,9 +21,8 @@ namespace ToolsRoboDKSW
         {
             int npoints = in_point_list.Count;
 
-            // Only faces switch on normals here; planes alone give a 3-row matrix, unlike
-            // Curves_2_Mat.
-            bool BUILD_NORMALS = in_face_list.Count > 0;
+            // Faces or planes switch on normals, as in Curves_2_Mat.
+            bool BUILD_NORMALS = in_face_list.Count > 0 || in_plane_list.Count > 0;
 
             Mat posemat = new Mat(BUILD_NORMALS ? 6 : 3, npoints);
             int col_start = 0;
@@ -237,7 +236,7 @@ namespace ToolsRoboDKSW
 
                     // Reverses the normal when the face runs against its underlying surface, so
                     // the result points out of the material.
-                    if (surf != null && surf.FaceInSurfaceSense())
+                    if (surf != null && !surf.FaceInSurfaceSense())
                     {
                         point_surf_new = point_surf_new.Scale(-1);
                     }
@@ -302,7 +301,7 @@ namespace ToolsRoboDKSW
 
         public static void RoboDK_Item_MapTopAsZ(RoboDK.Item item, bool apply_mapping)
         {
-            if (apply_mapping)
+            if (apply_mapping && item != null)
             {
                 // Rotates only the geometry, not the item's frame: 90 degrees about Y then 90
                 // degrees about Z, so the part's top axis lands on Z while the item keeps its
@@ -559,7 +558,8 @@ namespace ToolsRoboDKSW
                 }
             }
 
-            // obj_curve stays null if list_mat is empty and no joined item was given.
+            // obj_curve stays null if list_mat is empty and no joined item was given; nothing is
+            // then mapped.
             RoboDK_Item_MapTopAsZ(obj_curve, opt.MapTopAsZ);
 
             // Update the CAM program, simulate or produce programs

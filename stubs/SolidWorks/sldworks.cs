@@ -127,7 +127,7 @@ namespace SolidWorks.Interop.sldworks
         readonly Surface _surface;
         readonly bool _inSurfaceSense;
 
-        public Face(Surface surface, bool inSurfaceSense = false, Component2 component = null) : base(component)
+        public Face(Surface surface, bool inSurfaceSense = true, Component2 component = null) : base(component)
         {
             _surface = surface;
             _inSurfaceSense = inSurfaceSense;
