@@ -16,15 +16,6 @@ namespace Tests
             return output.ToString();
         }
 
-        /// <summary>Removes the folders of the copies a host saved for the simulator ("saved a copy as
-        /// FILE"); returns the output.</summary>
-        public static string RemoveSavedCopies(string output)
-        {
-            foreach (System.Text.RegularExpressions.Match copy in System.Text.RegularExpressions.Regex.Matches(output, "saved a copy as (.*)"))
-                Directory.Delete(Path.GetDirectoryName(copy.Groups[1].Value.Trim()), true);
-            return output;
-        }
-
         /// <summary>A station file in the folder, with a robot on a base frame and a tool.</summary>
         public static string StationFile(string folder, string robot)
         {

@@ -41,7 +41,7 @@ namespace Tests
         /// <summary>The ribbon command id an action names.</summary>
         protected abstract int CommandId(string action);
 
-        protected string Do(params string[] actions) => Simulator.RemoveSavedCopies(Simulator.Capture(() =>
+        protected string Do(params string[] actions) => Simulator.Capture(() =>
         {
             foreach (string action in actions)
             {
@@ -52,6 +52,6 @@ namespace Tests
                 else if (words[0] == "ctrl") _application.Key((short)Keys.ControlKey, words[1] == "down", words[1] == "up");
                 else Program.Command(_addInObject, _application, CommandId(action));
             }
-        }));
+        });
     }
 }

@@ -192,13 +192,18 @@ namespace BriroLin
                     }
                     else
                     {
-                        // Keep the point i
+                        // Keep the point j
+                        i0 = j;
+                        new_edgePointCoord_Array.Add(x_j);
+                        new_edgePointCoord_Array.Add(y_j);
+                        new_edgePointCoord_Array.Add(z_j);
+                        has_added_point = true;
                     }
                 }
 
 
-                // If the last stroke point was skipped or merely kept without being emitted, it is
-                // appended so the path always ends at the edge end.
+                // If the last stroke point was skipped, it is appended so the path always ends at
+                // the edge end.
                 if (!has_added_point)
                 {
                     // Set the assumption the last point is added
@@ -520,7 +525,8 @@ namespace BriroLin
 
                     PartDocument objPartDoc = curDoc as PartDocument;
                     AssemblyDocument objAssemblyDoc = curDoc as AssemblyDocument;
-
+                    // Stays null when no distance query answers; the face is then skipped.
+                    point_rel = null;
                     try
                     {
                         if (objPartDoc != null)
@@ -557,6 +563,8 @@ namespace BriroLin
                         }
                     }
                     catch (Exception) { }
+                    if (point_rel == null)
+                        continue;
 
                     double[] dif_i = new double[3] { point_rel_i[0] - point_rel[0], point_rel_i[1] - point_rel[1], point_rel_i[2] - point_rel[2] };
                     double dist_mm_i = UNITCHANGE*Math.Sqrt(dif_i[0] * dif_i[0] + dif_i[1] * dif_i[1] + dif_i[2] * dif_i[2]);
@@ -645,7 +653,7 @@ namespace BriroLin
         }
         public static void RoboDK_Item_MapTopAsZ(RoboDK.Item item, bool apply_mapping)
         {
-            if (apply_mapping)
+            if (apply_mapping && item != null)
             {
                 // Rotating 90 degrees about Z and then 90 degrees about Y re-orients the geometry
                 // so that the CAD "top" direction becomes RoboDK's Z axis.
@@ -721,6 +729,7 @@ namespace BriroLin
             }
 
             RoboDK.Item new_obj = rdk.AddFile(fullnamepath_temporal, obj_ref);
+            System.IO.Directory.Delete(temporalFolder, true);
             if (!new_obj.Valid())
             {
                 message = "Failed to load file: " + fullnamepath_temporal;

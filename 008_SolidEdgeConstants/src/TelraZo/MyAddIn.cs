@@ -297,11 +297,8 @@ namespace TelraZo
 
             while (true)
             {
-                try
-                {
-                    pSubOcc = pSubOcc.Parent as SolidEdgeAssembly.SubOccurrence;
-                }
-                catch
+                SolidEdgeAssembly.SubOccurrence pParentSubOcc = pSubOcc.Parent as SolidEdgeAssembly.SubOccurrence;
+                if (pParentSubOcc == null)
                 {
                     /// We are at the topmost Occurence
                     SolidEdgeAssembly.Occurrence occurrence = pSubOcc.Parent as SolidEdgeAssembly.Occurrence;
@@ -310,6 +307,7 @@ namespace TelraZo
                     reference = occurrence.TopLevelDocument.CreateReference(occurrence, reference) as SolidEdgeFramework.Reference;
                     break;
                 }
+                pSubOcc = pParentSubOcc;
 
                 /// Creates the next higher Reference of the Occurence that is currently selected
                 reference = pSubOcc.TopLevelDocument.CreateReference(pSubOcc.ThisAsOccurrence, reference) as SolidEdgeFramework.Reference;
@@ -336,7 +334,8 @@ namespace TelraZo
             SolidEdgeFrameworkSupport.Ellipse2d ellipse = pGraphicDispatch as SolidEdgeFrameworkSupport.Ellipse2d;
             SolidEdgeFrameworkSupport.Arc2d arc = pGraphicDispatch as SolidEdgeFrameworkSupport.Arc2d;
             SolidEdgePart.PartDocument pDoc = Application.ActiveDocument as SolidEdgePart.PartDocument;
-            SolidEdgeAssembly.AssemblyDocument aDoc = Application.ActiveDocument as SolidEdgeAssembly.AssemblyDocument;
+            // Any other document (assembly or sheet metal) holds the highlight sets when pDoc is null.
+            SolidEdgeFramework.SolidEdgeDocument aDoc = Application.ActiveDocument as SolidEdgeFramework.SolidEdgeDocument;
 
             // When the pick is a Reference, the raw casts above are replaced by casts of the
             // wrapped object. Circle, spline, ellipse and arc are not re-derived from it.
@@ -360,8 +359,8 @@ namespace TelraZo
 
                 if (!UniqueAssemblyIdentifersEdges.Contains(body))
                 {
-                    // In an assembly pDoc is null, so the highlight set is created on the assembly
-                    // document instead.
+                    // In an assembly or sheet metal document pDoc is null, so the highlight set is
+                    // created on that document instead.
                     if(pDoc == null)
                     {
                         curHighlightedEdges = aDoc.HighlightSets.Add();
@@ -443,13 +442,10 @@ namespace TelraZo
                         curHighlightedFaces = pDoc.HighlightSets.Add();
                     }
 
-                    // This repopulates the new set from every face picked so far. The body tested
-                    // is always the one just clicked, not the body of f.
+                    // This repopulates the new set from the faces picked so far on the clicked body.
                     foreach (var f in curFaces)
                     {
-                        body = face.Body;
-
-                        if (UniqueAssemblyIdentifersFaces.Contains(body))
+                        if (Equals(f.Body, body))
                         {
                             curHighlightedFaces.AddItem(f);
                         }
@@ -699,8 +695,8 @@ namespace TelraZo
             }
             OPTS.Type = CompType.UNSET;
 
-            RensaRo.Forms.FormSettings form1 = new RensaRo.Forms.FormSettings(OPTS);
-            form1.ShowDialog();
+            using (RensaRo.Forms.FormSettings form1 = new RensaRo.Forms.FormSettings(OPTS))
+                form1.ShowDialog();
             // Saved once the dialog is closed, so the edits kept with OK are stored.
             OPTS.SaveSettings();
         }
