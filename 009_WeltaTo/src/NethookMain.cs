@@ -90,6 +90,8 @@ namespace WeltaTo
                 StartInfo = { FileName = PATH_RDK_EXE, Arguments = String.Join(" ", args.ToArray()), UseShellExecute = false, RedirectStandardOutput = true }
             };
             proc.Start();
+            // The output is read (and dropped) so that a full pipe never blocks the simulator.
+            proc.BeginOutputReadLine();
           
             return true;
         }

@@ -215,6 +215,7 @@ namespace WeltaTo.Views {
             {
                 NethookMain.PROJECT_FILE_NAME = d.FileName;
             }
+            d.Dispose();
             
         }
 

@@ -136,7 +136,8 @@ namespace WeltaTo.Views
 
         private void ListView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            open_selected_view();
+            if (open_selected_view())
+                Close();
         }
 
         private void btnEmptyProject_Click(object sender, System.EventArgs e)
