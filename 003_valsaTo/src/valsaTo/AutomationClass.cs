@@ -87,7 +87,6 @@ namespace valsaTo
                             // would not change it.
                             if (-1996488702 != Marshal.GetHRForException(exc1))
                             {
-                                System.Windows.Forms.MessageBox.Show(sGetMessageFromReturnCode(Marshal.GetHRForException(exc1)) + "\n" + exc1.Message + "\nExecution terminated", "AutomationClass", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 break;
                             }
                         }
@@ -638,7 +637,7 @@ namespace valsaTo
                     if (tool == null)
                     {
                         AddListMessage("Given tool is not a milling tool.");
-                        return;
+                        continue;
                     }
                     IxdeVik.IPolyline toolContour = tool.GetToolContour(true);
                     if (toolContour == null)
@@ -773,7 +772,7 @@ namespace valsaTo
                         }
 
                         //* Tokenize name, remove initial and last space
-                        string colorDef = line.Trim().Replace("\t", mySpace).Substring(1); // Remove first char 
+                        string colorDef = line.Trim().Replace("\t", mySpace).Substring(1).Trim(); // Remove first char 
                         while (colorDef.Contains(doubleSpace))
                             colorDef = colorDef.Replace(doubleSpace, mySpace);
 
@@ -794,8 +793,7 @@ namespace valsaTo
 
         /// <summary>
         /// Splits a packed integer into bytes, with the low byte as R. For example, C=65793 gives
-        /// R=1, G=(65792/256)%256=1 and B=65792/65536-0=1, so the text is "rgb=001,001,001". The
-        /// text lists B first.
+        /// R=1, G=(65792/256)%256=1 and B=65792/65536-0=1, so the text is "rgb=001,001,001".
         /// </summary>
         private string intToRGB(int C)
         {
@@ -806,7 +804,7 @@ namespace valsaTo
                 int G = (((C - R)) / 256) % 256;
                 int B = ((((((C - R)) / ((int)System.Math.Pow(256, 2)))) - (G / 256)));
 
-                intToRGB = "rgb=" + B.ToString("000") + "," + G.ToString("000") + "," + R.ToString("000");
+                intToRGB = "rgb=" + R.ToString("000") + "," + G.ToString("000") + "," + B.ToString("000");
             }
             catch
             {
