@@ -105,6 +105,8 @@ namespace ExportPackage
 
                     Console.Write(Messages.JSCode(674));
                     inVendor = Console.ReadLine();
+                    // The input has ended: no further attempt can be made.
+                    if (inVendor == null) return;
                     
                     // Empty input skips the decrement, so pressing Enter re-prompts without using
                     // up one of the three attempts.
@@ -136,6 +138,7 @@ namespace ExportPackage
 
                     Console.Write(Messages.JSCode(748));
                     inPasswd = Console.ReadLine();
+                    if (inPasswd == null) return;
 
                     if (string.IsNullOrEmpty(inPasswd) == false)
                     {

@@ -314,7 +314,7 @@ namespace ExportPackage
 					Console.WriteLine(out_result);
 					return false;
 				}
-				if (!TMExport.ZipCheckVendor(passwd))
+				if (!TMExport.ZipCheckPasswd(passwd))
 				{
 					out_zipfile = string.Empty;
 					out_result = Localization.Messages.GetString(1730);
@@ -433,7 +433,8 @@ namespace ExportPackage
 			}
 			if (e.EventType == ZipProgressEventType.Saving_BeforeWriteEntry)
 			{
-				Console.SetCursorPosition(0, Console.CursorTop);
+				if (!Console.IsOutputRedirected)
+					Console.SetCursorPosition(0, Console.CursorTop);
 				Console.Write(string.Concat(new object[]
 				{
 					num2.ToString(Localization.Messages.GetString(2060)),
@@ -444,7 +445,8 @@ namespace ExportPackage
 					Localization.Messages.GetString(742)
 				}));
 				Console.Write(Localization.Messages.GetString(2080));
-				Console.SetCursorPosition(4, Console.CursorTop);
+				if (!Console.IsOutputRedirected)
+					Console.SetCursorPosition(4, Console.CursorTop);
 				if (num >= entriesTotal)
 				{
 					Console.WriteLine();
