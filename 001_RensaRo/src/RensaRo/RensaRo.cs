@@ -397,7 +397,7 @@ namespace RensaRo
             _mouse.LocateMode = 1;
             _mouse.ScaleMode = 1;
             _mouse.WindowTypes = 1;
-            _mouse.AddToLocateFilter(32);
+            _mouse.AddToLocateFilter(seLocateFilterConstants.seLocateAll);
 
             // The mouse sink is added to the same controller as the application sinks, so
             // UnadviseAllSinks in OnDisconnection releases it as well. Mouse events come from this

@@ -26,13 +26,13 @@ namespace RensaRo
         private const string _embeddedResourceNameMenu = "RensaRo.Ribbon3d-Menu.xml";
 
         /// <summary>
-        /// These raw filter values are combined per mode in ConnectMouse and the key handlers.
+        /// These filters are combined per mode in ConnectMouse and the key handlers.
         /// Changing one changes what the user can pick in that mode.
         /// </summary>
-        private const seLocateFilterConstants LocateFilterCurves = (seLocateFilterConstants)31;
-        private const seLocateFilterConstants LocateFilterAll = (seLocateFilterConstants)32;
-        private const seLocateFilterConstants LocateFilterFaces = (seLocateFilterConstants)0;
-        private const seLocateFilterConstants LocateFilterVertexes = (seLocateFilterConstants)33;
+        private const seLocateFilterConstants LocateFilterCurves = seLocateFilterConstants.seLocateEdge;
+        private const seLocateFilterConstants LocateFilterAll = seLocateFilterConstants.seLocateAll;
+        private const seLocateFilterConstants LocateFilterFaces = seLocateFilterConstants.seLocateFace;
+        private const seLocateFilterConstants LocateFilterVertexes = seLocateFilterConstants.seLocateVertex;
 
         static readonly System.Net.Http.HttpClient _client = new HttpClient();
         static Boolean _getting_suggestions = false;
@@ -377,52 +377,31 @@ namespace RensaRo
                 // Case values match the command ids passed to GetButton in the constructor: 0 to 6
                 // for actions, 100 for Done, 101 for Cancel.
                 case 0:
-                    using (var saveFileDialog1 = new SaveFileDialog())
-                    {
-                        RoboDK_AutoSetup(control);
-                    }
+                    RoboDK_AutoSetup(control);
                     break;
 
                 case 1:
-                    using (var saveFileDialog1 = new SaveFileDialog())
-                    {
-                        RoboDK_LoadPart(control);
-                    }
+                    RoboDK_LoadPart(control);
                     break;
 
                 case 2:
-                    using (var saveFileDialog1 = new SaveFileDialog())
-                    {
-                        RoboDK_LoadPoints(control);
-                    }
+                    RoboDK_LoadPoints(control);
                     break;
 
                 case 3:
-                    using (var saveFileDialog1 = new SaveFileDialog())
-                    {
-                        RoboDK_LoadCurves(control);
-                    }
+                    RoboDK_LoadCurves(control);
                     break;
 
                 case 4:
-                    using (var saveFileDialog1 = new SaveFileDialog())
-                    {
-                        RoboDK_Settings(control);
-                    }
+                    RoboDK_Settings(control);
                     break;
 
                 case 5:
-                    using (var saveFileDialog1 = new SaveFileDialog())
-                    {
-                        RoboDK_LoadCAM(control);
-                    }
+                    RoboDK_LoadCAM(control);
                     break;
 
                 case 6:
-                    using (var saveFileDialog1 = new SaveFileDialog())
-                    {
-                        RoboDK_GenerateRobotProgram(control);
-                    }
+                    RoboDK_GenerateRobotProgram(control);
                     break;
 
                 case 100:
@@ -483,7 +462,7 @@ namespace RensaRo
             // Creating and starting a command gives the add-in its own Mouse. Every later pick,
             // key press and Terminate arrives through the sinks advised below. _cmd is static so
             // SEUI_normal can end it from any state.
-            _cmd = (SolidEdgeFramework.Command)_application.CreateCommand(2);
+            _cmd = _application.CreateCommand(2);
             _mouse = _cmd.Mouse;
             _cmd.Start();
 
@@ -493,7 +472,7 @@ namespace RensaRo
             _mouse.WindowTypes = 1;
             // Curve mode accepts curves, faces and the general filter. Any other mode, in practice
             // PickPoints, accepts vertices plus the general filter.
-            if (curUIMode == Ribbon3d.UIMode.PickCurve)
+            if (curUIMode == UIMode.PickCurve)
             {
                 _mouse.AddToLocateFilter(LocateFilterCurves);
                 _mouse.AddToLocateFilter(LocateFilterAll);
@@ -800,19 +779,19 @@ namespace RensaRo
             Occurrence pOcc = (refObj.Parent as Occurrence);
             SubOccurrence pSubOcc = (refObj.Parent as SubOccurrence);
 
-            SolidEdgeFramework.Reference ReferenceToTlblock = null;
+            SolidEdgeFramework.Reference ReferenceToTopLevel = null;
 
             if (pSubOcc != null)
             {
-                ReferenceToTlblock = createTopASMRef(pSubOcc, refObj.Object);
+                ReferenceToTopLevel = createTopASMRef(pSubOcc, refObj.Object);
             }
             else
             {
                 // A pick one level deep is re-created as a reference from the top-level document.
                 // This lets the highlight appear at the occurrence's placement in the assembly.
-                ReferenceToTlblock = pOcc.TopLevelDocument.CreateReference(pOcc, refObj.Object) as SolidEdgeFramework.Reference;
+                ReferenceToTopLevel = pOcc.TopLevelDocument.CreateReference(pOcc, refObj.Object) as SolidEdgeFramework.Reference;
             }
-            return ReferenceToTlblock;
+            return ReferenceToTopLevel;
         }
         /// <summary>
         /// Wraps the reference once per nesting level, starting at the innermost sub-occurrence.
@@ -821,8 +800,7 @@ namespace RensaRo
         /// </summary>
         public SolidEdgeFramework.Reference createTopASMRef(SubOccurrence pSubOcc, object obj)
         {
-            SolidEdgeFramework.Reference ResultRef = default(SolidEdgeFramework.Reference);
-            ResultRef = pSubOcc.TopLevelDocument.CreateReference(pSubOcc.ThisAsOccurrence, obj) as SolidEdgeFramework.Reference;
+            SolidEdgeFramework.Reference ResultRef = pSubOcc.TopLevelDocument.CreateReference(pSubOcc.ThisAsOccurrence, obj) as SolidEdgeFramework.Reference;
             while (true)
             {
                 SubOccurrence pParentSubOcc = null;

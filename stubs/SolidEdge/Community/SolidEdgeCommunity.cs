@@ -60,11 +60,6 @@ namespace SolidEdgeCommunity
         {
             public static Guid GetCategoryId(this SolidEdgeFramework.Environment environment) => new Guid(environment.CATID);
         }
-
-        public static class MouseExtensions
-        {
-            public static void AddToLocateFilter(this Mouse mouse, int filter) => mouse.AddToLocateFilter((seLocateFilterConstants)filter);
-        }
     }
 }
 

@@ -114,8 +114,8 @@ namespace RensaRo.Forms
             numDistToleranceMax.Value = (decimal)(OPTS.AddDistanceMM);
             numToleranceMM.Value = (decimal)(OPTS.ToleranceMM);
             numNormalsToleranceMM.Value = (decimal)(OPTS.NormalCalcToleranceMM);
-            // Curve settings apply to curve-based items, to type 0 and to items with no type set.
-            this.groupCurve.Enabled = OPTS.Type == CompType.FROM_CURVE || OPTS.Type == 0 || OPTS.Type == CompType.UNSET;
+            // Curve settings apply to curve-based items, to point items and to items with no type set.
+            this.groupCurve.Enabled = OPTS.Type == CompType.FROM_CURVE || OPTS.Type == CompType.FROM_POINTS || OPTS.Type == CompType.UNSET;
             this.groupPolyline.Enabled = OPTS.Type == CompType.FROM_CURVE || OPTS.Type == CompType.UNSET;
             this.chkPopupPreviewSelection.Checked = OPTS.PreviewCheck;
             // Setting Text rather than SelectedIndex keeps a stored format that is not in the
@@ -126,8 +126,8 @@ namespace RensaRo.Forms
             this.cmbDisplayObjectCurves.SelectedIndex = OPTS.ShowObjectCurves;
             this.chkObjOverride.Checked = OPTS.ObjectOverride;
             // Object export is the counterpart of the curve group and is disabled for curve items
-            // and type 0.
-            this.groupObjectExport.Enabled = OPTS.Type != CompType.FROM_CURVE && OPTS.Type != 0;
+            // and point items.
+            this.groupObjectExport.Enabled = OPTS.Type != CompType.FROM_CURVE && OPTS.Type != CompType.FROM_POINTS;
         }
 
         /// <summary>
