@@ -54,7 +54,7 @@ namespace DalvoVan {
         public bool UserDone = false;
         public bool ExitBtn = false;
         public bool UnSelect = false;
-        private UnitsTypeEnum AiuniyL;
+        private UnitsTypeEnum DocumentLengthUnits;
 
         // User Interface   
         private Ribbon _ribbonPart;
@@ -340,12 +340,12 @@ namespace DalvoVan {
                 // null and later uses of it will fail.
                 return "";
             }
-            // Keeps the document's own length unit in AiuniyL for the commands to restore, then
+            // Keeps the document's own length unit in DocumentLengthUnits for the commands to restore, then
             // forces millimetres on the active document so the geometry passed on below is in mm.
             InvUns = i_inventorDocument.UnitsOfMeasure;
-            AiuniyL = InvUns.LengthUnits;
+            DocumentLengthUnits = InvUns.LengthUnits;
             i_inventorDocument.UnitsOfMeasure.LengthUnits = UnitsTypeEnum.kMillimeterLengthUnits;
-            string type = InvUns.GetStringFromType(AiuniyL);
+            string type = InvUns.GetStringFromType(DocumentLengthUnits);
             return type;
         }
 
@@ -438,14 +438,14 @@ namespace DalvoVan {
             RoboDK.Item model_item = LoadModelToRoboDK(OPTS, i_inventorDocument);
             // Writes back the document's unit captured in PointersStart, after the export that ran
             // in millimetres.
-            i_inventorDocument.UnitsOfMeasure.LengthUnits = AiuniyL;
+            i_inventorDocument.UnitsOfMeasure.LengthUnits = DocumentLengthUnits;
             //==== set 3D view to view all objects and show RoboDK
             if (model_item != null) {
                 model_item.RDK().FitAll();
                 model_item.RDK().ShowRoboDK();
             }
 
-            i_inventorDocument.UnitsOfMeasure.LengthUnits = AiuniyL;
+            i_inventorDocument.UnitsOfMeasure.LengthUnits = DocumentLengthUnits;
         }
 
         /// <summary>
@@ -1047,7 +1047,7 @@ namespace DalvoVan {
                     in_out_model_item.RDK().FitAll();
                     in_out_model_item.RDK().ShowRoboDK();
                 }
-                i_inventorDocument.UnitsOfMeasure.LengthUnits = AiuniyL;
+                i_inventorDocument.UnitsOfMeasure.LengthUnits = DocumentLengthUnits;
                 if (list_CurveEva.Count > 0) {
                     if (LoadSelectedCurves(OPTS, list_curve_Points, list_face, ref status, ref msj, ref in_out_model_item) != 1) {
                         _inventorApplication.StatusBarText = "Setting up 'Curve follow project' not completed: " + msj;

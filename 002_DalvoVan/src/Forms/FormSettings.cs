@@ -109,9 +109,9 @@ namespace DalvoVan.Forms
             numToleranceMM.Value = (decimal)OPTS.ToleranceMM;
             numNormalsToleranceMM.Value = (decimal)OPTS.NormalCalcToleranceMM;
 
-            // A Type of 0 enables the curve group but not the polyline group. FROM_CURVE and UNSET
+            // FROM_POINTS enables the curve group but not the polyline group. FROM_CURVE and UNSET
             // enable both groups.
-            groupCurve.Enabled = OPTS.Type == CompType.FROM_CURVE || (int)OPTS.Type == 0 || OPTS.Type == CompType.UNSET;
+            groupCurve.Enabled = OPTS.Type == CompType.FROM_CURVE || OPTS.Type == CompType.FROM_POINTS || OPTS.Type == CompType.UNSET;
             groupPolyline.Enabled = OPTS.Type == CompType.FROM_CURVE || OPTS.Type == CompType.UNSET;
             chkPopupPreviewSelection.Checked = OPTS.PreviewCheck;
             // The combo box is editable, so a format string that is not in the list still shows as
@@ -121,8 +121,8 @@ namespace DalvoVan.Forms
             // Valid indices are 0..2 (Default, Yes, No).
             cmbDisplayObjectCurves.SelectedIndex = OPTS.ShowObjectCurves;
             chkObjOverride.Checked = OPTS.ObjectOverride;
-            // The export group is disabled exactly when the curve type is FROM_CURVE or 0.
-            groupObjectExport.Enabled = OPTS.Type != CompType.FROM_CURVE && (uint)(int)OPTS.Type != 0;
+            // The export group is disabled exactly when the type is FROM_CURVE or FROM_POINTS.
+            groupObjectExport.Enabled = OPTS.Type != CompType.FROM_CURVE && OPTS.Type != CompType.FROM_POINTS;
         }
 
         public void BlockCommandOptions()

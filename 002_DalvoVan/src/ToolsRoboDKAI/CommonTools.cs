@@ -203,7 +203,7 @@ namespace ToolsRoboDKAI
                 robot = obj.Parent();
                 obj.Delete();
             }
-            if (robot == null || ((int)robot.Type()) != RoboDK.ITEM_TYPE_FRAME)
+            if (robot == null || robot.Type() != RoboDK.ITEM_TYPE_FRAME)
             {
                 robot = RDK_Get_RobotReference(opt, RDK);
             }
@@ -256,9 +256,8 @@ namespace ToolsRoboDKAI
         /// </summary>
         public static RoboDK.Item RDK_Get_RobotReference(Options opt, RoboDK rdk)
         {
-            RoboDK.Item itm_reference = null;
             string name_frame = opt.NameRef.Length > 0 ? opt.NameRef : "Reference Inventor";
-            itm_reference = rdk.getItem(name_frame, RoboDK.ITEM_TYPE_FRAME);
+            RoboDK.Item itm_reference = rdk.getItem(name_frame, RoboDK.ITEM_TYPE_FRAME);
             if (itm_reference.Valid())
             {
                 return itm_reference;
@@ -269,13 +268,13 @@ namespace ToolsRoboDKAI
             {
                 // A frame linked to the robot comes first; if none exists, a new frame is added on
                 // the robot's base frame, offset 500 mm in X and Y.
-                itm_reference = (RoboDK.Item)robot.getLink((RoboDK.ITEM_TYPE_FRAME));
+                itm_reference = robot.getLink(RoboDK.ITEM_TYPE_FRAME);
                 if (itm_reference.Valid())
                 {
                     return itm_reference;
                 }
                 RoboDK.Item robotbase = robot.Parent();
-                if ((int)robotbase.Type() == RoboDK.ITEM_TYPE_FRAME && !itm_reference.Valid() && robotbase.Valid())
+                if (robotbase.Type() == RoboDK.ITEM_TYPE_FRAME && !itm_reference.Valid() && robotbase.Valid())
                 {
                     itm_reference = rdk.AddFrame(name_frame, robotbase);
                     itm_reference.setPose(Mat.transl(500, 500, 0));
@@ -382,7 +381,7 @@ namespace ToolsRoboDKAI
                 if (!ItemValid(itm_reference) && ItemValid(obj_curve))
                 {
                     RoboDK.Item frompart = obj_curve.Parent();
-                    if ((int)frompart.Type() == RoboDK.ITEM_TYPE_FRAME)
+                    if (frompart.Type() == RoboDK.ITEM_TYPE_FRAME)
                     {
                         itm_reference = frompart;
                     }
