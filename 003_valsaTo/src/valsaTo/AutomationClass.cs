@@ -573,7 +573,7 @@ namespace valsaTo
                     AddListMessage("Failed to get tool database application.");
                     return;
                 }
-                IxdeVik.IVersion version = (IxdeVik.IVersion)(app);
+                IxdeVik.IVersion version = (IxdeVik.IVersion)app;
                 if (version == null)
                 {
                     AddListMessage("Failed to get version interface from tool database application.");
@@ -604,9 +604,8 @@ namespace valsaTo
                     // "D" gives 32 hex digits with hyphens and no braces.
                     string query = String.Format("NCTool.ObjGuid = '{0:s}'", toolGuid.ToString("D"));
 
-                    IxdeVik.INCTools NCTools_local = null;
                     // Values are requested in metric units. Only the first match is used below.
-                    database.GetNCTools(out NCTools_local, query, Type.Missing, IxdeVik.MeasurementSystem.kMeasurementSystemMetric, (uint)IxdeVik.GetNCToolsFlags.kGetNCToolsFlagsDefault);
+                    database.GetNCTools(out IxdeVik.INCTools NCTools_local, query, Type.Missing, IxdeVik.MeasurementSystem.kMeasurementSystemMetric, (uint)IxdeVik.GetNCToolsFlags.kGetNCToolsFlagsDefault);
                     if (NCTools_local == null)
                     {
                         AddListMessage("Failed to get NCTools.");
@@ -650,8 +649,7 @@ namespace valsaTo
                     // Point indices start at 0, but the listing numbers them from 1.
                     for (uint i = 0; i < toolContour.Count; ++i)
                     {
-                        IxdeVik.PolylinePointType pointType = IxdeVik.PolylinePointType.kPolylinePointTypeUnknown; double x = 0.0; double y = 0.0; uint flags = 0;
-                        toolContour.GetPoint(i, out pointType, out x, out y, out flags);
+                        toolContour.GetPoint(i, out IxdeVik.PolylinePointType pointType, out double x, out double y, out uint flags);
 
                         string pointTypeString = "<unknown>";
                         switch (pointType)
@@ -681,8 +679,7 @@ namespace valsaTo
                         if (flagsString.Length == 0)
                             flagsString = "-";
 
-                        object[] args = { i + 1, pointTypeString, x, y, flagsString };
-                        string message = args[0].ToString() + ". " + args[1] + " - x=" + args[2] + ", y=" + args[3] + " - flags=" + args[4];
+                        string message = (i + 1) + ". " + pointTypeString + " - x=" + x + ", y=" + y + " - flags=" + flagsString;
                         AddListMessage(message);
                     }
                 }
@@ -800,9 +797,9 @@ namespace valsaTo
             string intToRGB = string.Empty;
             try
             {
-                int R = (C % 256);
-                int G = (((C - R)) / 256) % 256;
-                int B = ((((((C - R)) / ((int)System.Math.Pow(256, 2)))) - (G / 256)));
+                int R = C % 256;
+                int G = (C - R) / 256 % 256;
+                int B = (C - R) / (int)System.Math.Pow(256, 2) - G / 256;
 
                 intToRGB = "rgb=" + R.ToString("000") + "," + G.ToString("000") + "," + B.ToString("000");
             }
