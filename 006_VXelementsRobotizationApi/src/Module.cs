@@ -2,25 +2,23 @@ using Microsoft.Win32;
 using System;
 using System.IO;
 
-#nullable disable
-
 internal class Module
 {
   internal static string Read(RegistryKey ppKey, string ppEntry, string ppDefault)
   {
     if (ppKey != null)
     {
-      object obj = null;
+      object value = null;
       try
       {
-        obj = ppKey.GetValue(ppEntry);
+        value = ppKey.GetValue(ppEntry);
       }
-      catch (Exception ex)
+      catch (Exception)
       {
         return ppDefault;
       }
-      if (obj != null)
-        return (string) obj;
+      if (value != null)
+        return (string) value;
     }
     return ppDefault;
   }
@@ -28,18 +26,18 @@ internal class Module
   internal static string DataPath(string ppOptionsRegistryPath, string ppCompany, string ppSoftware)
   {
     RegistryKey ppKey = Registry.CurrentUser.CreateSubKey(ppOptionsRegistryPath);
-    string str1 = Module.Read(ppKey, "DataPath", "");
-    if (string.IsNullOrEmpty(str1))
+    string dataPath = Module.Read(ppKey, "DataPath", "");
+    if (string.IsNullOrEmpty(dataPath))
     {
-      string str2 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ppCompany, ppSoftware);
+      string defaultPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ppCompany, ppSoftware);
       if (ppKey != null)
       {
-        ppKey.SetValue("DataPath", (object) str2);
+        ppKey.SetValue("DataPath", defaultPath);
         ppKey.Flush();
       }
-      str1 = str2;
+      dataPath = defaultPath;
     }
     ppKey?.Close();
-    return str1;
+    return dataPath;
   }
 }

@@ -15,7 +15,6 @@ using System.Runtime.Serialization.Formatters;
 using System.Threading;
 using VXelementsApi;
 
-#nullable disable
 namespace VXelementsRobotizationApi;
 
 [Obfuscation(Exclude = true)]
@@ -25,9 +24,9 @@ public class ApiManager
   private static readonly string spVxApiServerExeName = "VXelementsApiImplementation.exe";
   private static readonly string spVxApiProductivityStationProcessName = "VXelementsApiDispatcher";
   private static readonly string spVxApiProductivityStationServerExeName = "VXelementsApiDispatcher.exe";
-  private static IVXelements mpVXelements = (IVXelements) null;
-  private static IpcChannel mpIpcChannel = (IpcChannel) null;
-  private static TcpChannel mpTcpChannel = (TcpChannel) null;
+  private static IVXelements mpVXelements = null;
+  private static IpcChannel mpIpcChannel = null;
+  private static TcpChannel mpTcpChannel = null;
   private static ApiManager.EventHandler mDisconnected;
 
   public static event ApiManager.EventHandler Disconnected
@@ -98,20 +97,20 @@ public class ApiManager
         eventWaitHandle.Close();
       }
     }
-    Process process1 = Process.GetProcessesByName(ApiManager.spVxApiProcessName)[0];
-    process1.EnableRaisingEvents = true;
-    process1.Exited += new System.EventHandler(ApiManager.ImplementationProcess_Exited);
+    Process process = Process.GetProcessesByName(ApiManager.spVxApiProcessName)[0];
+    process.EnableRaisingEvents = true;
+    process.Exited += new System.EventHandler(ApiManager.ImplementationProcess_Exited);
     Hashtable properties = new Hashtable();
-    ((IDictionary) properties)[(object) "name"] = (object) "ipc";
-    string str = "VXelementsApiClient" + Process.GetCurrentProcess().Id.ToString();
-    ((IDictionary) properties)[(object) "portName"] = (object) str;
+    properties["name"] = "ipc";
+    string portName = "VXelementsApiClient" + Process.GetCurrentProcess().Id.ToString();
+    properties["portName"] = portName;
     BinaryClientFormatterSinkProvider clt = new BinaryClientFormatterSinkProvider();
     BinaryServerFormatterSinkProvider srv = new BinaryServerFormatterSinkProvider()
     {
       TypeFilterLevel = TypeFilterLevel.Full
     };
-    ApiManager.mpIpcChannel = new IpcChannel(properties, (IClientChannelSinkProvider) clt, (IServerChannelSinkProvider) srv);
-    ChannelServices.RegisterChannel((IChannel) ApiManager.mpIpcChannel, Type.GetType("Mono.Runtime") == null);
+    ApiManager.mpIpcChannel = new IpcChannel(properties, clt, srv);
+    ChannelServices.RegisterChannel(ApiManager.mpIpcChannel, Type.GetType("Mono.Runtime") == null);
     try
     {
       ApiManager.mpVXelements = (IVXelements) Activator.GetObject(typeof (IVXelements), "ipc://VXelementsApiChannel/VXelementsObject");
@@ -121,7 +120,7 @@ public class ApiManager
       ApiManager.ClearConnection();
       throw new VXelementsException(VXelementsException.Cause.IncompatibleApiVersion);
     }
-    catch (RemotingException ex)
+    catch (RemotingException)
     {
       ApiManager.ClearConnection();
       throw new VXelementsException(VXelementsException.Cause.BadConnection);
@@ -170,20 +169,20 @@ public class ApiManager
         eventWaitHandle.Close();
       }
     }
-    Process process1 = Process.GetProcessesByName(ApiManager.spVxApiProductivityStationProcessName)[0];
-    process1.EnableRaisingEvents = true;
-    process1.Exited += new System.EventHandler(ApiManager.ImplementationProcess_Exited);
+    Process process = Process.GetProcessesByName(ApiManager.spVxApiProductivityStationProcessName)[0];
+    process.EnableRaisingEvents = true;
+    process.Exited += new System.EventHandler(ApiManager.ImplementationProcess_Exited);
     Hashtable properties = new Hashtable();
-    ((IDictionary) properties)[(object) "name"] = (object) "ipc";
-    string str = "VXelementsDispatcherClient" + Process.GetCurrentProcess().Id.ToString();
-    ((IDictionary) properties)[(object) "portName"] = (object) str;
+    properties["name"] = "ipc";
+    string portName = "VXelementsDispatcherClient" + Process.GetCurrentProcess().Id.ToString();
+    properties["portName"] = portName;
     BinaryClientFormatterSinkProvider clt = new BinaryClientFormatterSinkProvider();
     BinaryServerFormatterSinkProvider srv = new BinaryServerFormatterSinkProvider()
     {
       TypeFilterLevel = TypeFilterLevel.Full
     };
-    ApiManager.mpIpcChannel = new IpcChannel(properties, (IClientChannelSinkProvider) clt, (IServerChannelSinkProvider) srv);
-    ChannelServices.RegisterChannel((IChannel) ApiManager.mpIpcChannel, Type.GetType("Mono.Runtime") == null);
+    ApiManager.mpIpcChannel = new IpcChannel(properties, clt, srv);
+    ChannelServices.RegisterChannel(ApiManager.mpIpcChannel, Type.GetType("Mono.Runtime") == null);
     try
     {
       ApiManager.mpVXelements = (IVXelements) Activator.GetObject(typeof (IVXelements), "ipc://VXelementsDispatcherChannel/VXelementsDispatcherObject");
@@ -193,7 +192,7 @@ public class ApiManager
       ApiManager.ClearConnection();
       throw new VXelementsException(VXelementsException.Cause.IncompatibleApiVersion);
     }
-    catch (RemotingException ex)
+    catch (RemotingException)
     {
       ApiManager.ClearConnection();
       throw new VXelementsException(VXelementsException.Cause.BadConnection);
@@ -202,18 +201,18 @@ public class ApiManager
 
   private static string GetInstallationPath(string ppSoftwareName)
   {
-    RegistryKey registryKey = (RegistryKey) null;
+    RegistryKey registryKey = null;
     try
     {
-      string installationPath = (string) null;
+      string installationPath = null;
       registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Zennofen\\" + ppSoftwareName);
       if (registryKey != null)
         installationPath = (string) registryKey.GetValue("InstallationPath");
       return installationPath;
     }
-    catch (Exception ex)
+    catch (Exception)
     {
-      return (string) null;
+      return null;
     }
     finally
     {
@@ -223,20 +222,20 @@ public class ApiManager
 
   private static void ClearConnection()
   {
-    ApiManager.mpVXelements = (IVXelements) null;
+    ApiManager.mpVXelements = null;
     if (ApiManager.mpIpcChannel != null)
     {
-      ChannelServices.UnregisterChannel((IChannel) ApiManager.mpIpcChannel);
+      ChannelServices.UnregisterChannel(ApiManager.mpIpcChannel);
       if (ApiManager.mpIpcChannel is IDisposable mpIpcChannel)
         mpIpcChannel.Dispose();
-      ApiManager.mpIpcChannel = (IpcChannel) null;
+      ApiManager.mpIpcChannel = null;
     }
     if (ApiManager.mpTcpChannel == null)
       return;
-    ChannelServices.UnregisterChannel((IChannel) ApiManager.mpTcpChannel);
+    ChannelServices.UnregisterChannel(ApiManager.mpTcpChannel);
     if (ApiManager.mpTcpChannel is IDisposable mpTcpChannel)
       mpTcpChannel.Dispose();
-    ApiManager.mpTcpChannel = (TcpChannel) null;
+    ApiManager.mpTcpChannel = null;
   }
 
   private static void ImplementationProcess_Exited(object sender, EventArgs e)
@@ -245,7 +244,7 @@ public class ApiManager
     {
       ApiManager.ClearConnection();
     }
-    catch (Exception ex)
+    catch (Exception)
     {
     }
     ApiManager.raise_Disconnected();

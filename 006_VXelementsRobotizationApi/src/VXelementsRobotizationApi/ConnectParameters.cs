@@ -1,7 +1,6 @@
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-#nullable disable
 namespace VXelementsRobotizationApi;
 
 [Obfuscation(Exclude = true)]

@@ -4,7 +4,6 @@ using global::VXelementsRobotizationApi.VXscan;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-#nullable disable
 namespace VXelementsRobotizationApi;
 
 [Obfuscation(Exclude = true)]

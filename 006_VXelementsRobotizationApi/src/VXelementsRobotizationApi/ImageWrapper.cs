@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.Remoting;
 
-#nullable disable
 namespace VXelementsRobotizationApi;
 
 public class ImageWrapper : MarshalByRefObject
@@ -16,13 +15,13 @@ public class ImageWrapper : MarshalByRefObject
   public ImageWrapper(Image Image)
   {
     MemoryStream memoryStream = new MemoryStream();
-    Image.Save((Stream) memoryStream, ImageFormat.Png);
+    Image.Save(memoryStream, ImageFormat.Png);
     this.mBytes = memoryStream.ToArray();
   }
 
   public Image op_Implicit()
   {
-    return Image.FromStream((Stream) new MemoryStream(this.mBytes));
+    return Image.FromStream(new MemoryStream(this.mBytes));
   }
 
   public byte[] Bytes => this.mBytes;

@@ -4,7 +4,6 @@ using global::VXelementsApi.Types;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-#nullable disable
 namespace VXelementsRobotizationApi.Tracker;
 
 [Obfuscation(Exclude = true)]

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-#nullable disable
 namespace VXelementsRobotizationApi.Tracker;
 
 [Obfuscation(Exclude = true)]

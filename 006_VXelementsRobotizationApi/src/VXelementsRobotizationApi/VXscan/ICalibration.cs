@@ -4,7 +4,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-#nullable disable
 namespace VXelementsRobotizationApi.VXscan;
 
 [Obfuscation(Exclude = true)]

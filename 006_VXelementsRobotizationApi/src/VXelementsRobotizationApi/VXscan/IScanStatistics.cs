@@ -1,6 +1,5 @@
 using System.Reflection;
 
-#nullable disable
 namespace VXelementsRobotizationApi.VXscan;
 
 [Obfuscation(Exclude = true)]

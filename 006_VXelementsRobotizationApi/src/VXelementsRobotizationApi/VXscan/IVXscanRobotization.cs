@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-#nullable disable
 namespace VXelementsRobotizationApi.VXscan;
 
 [Obfuscation(Exclude = true)]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
-#nullable disable
 namespace VXelementsRobotizationApi.VXscan;
 
 /// <summary>
@@ -30,5 +29,5 @@ public class ScanInformationEvent : MarshalByRefObject
       invoker.op_FunctionCall(Scan);
   }
 
-  public override object InitializeLifetimeService() => (object) null;
+  public override object InitializeLifetimeService() => null;
 }

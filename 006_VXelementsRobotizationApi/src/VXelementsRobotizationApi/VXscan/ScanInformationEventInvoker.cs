@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Remoting;
 
-#nullable disable
 namespace VXelementsRobotizationApi.VXscan;
 
 [Obfuscation(Exclude = true)]
@@ -35,5 +34,5 @@ public class ScanInformationEventInvoker : MarshalByRefObject
     this.raise_Handler(Scan);
   }
 
-  public override object InitializeLifetimeService() => (object) null;
+  public override object InitializeLifetimeService() => null;
 }

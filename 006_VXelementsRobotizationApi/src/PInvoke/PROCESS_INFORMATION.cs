@@ -1,6 +1,5 @@
 using System;
 
-#nullable disable
 namespace PInvoke;
 
 internal struct PROCESS_INFORMATION

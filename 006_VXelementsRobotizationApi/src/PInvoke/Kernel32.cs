@@ -3,7 +3,6 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
 
-#nullable disable
 namespace PInvoke;
 
 internal struct Kernel32
