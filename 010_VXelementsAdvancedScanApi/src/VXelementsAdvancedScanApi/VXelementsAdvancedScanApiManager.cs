@@ -312,10 +312,10 @@ namespace VXelementsAdvancedScanApi
             if (mpChannel != null)
             {
                 ChannelServices.UnregisterChannel(mpChannel);
-                var lVXelement = mpChannel as IDisposable;
-                if (lVXelement != null)
+                var lDisposableChannel = mpChannel as IDisposable;
+                if (lDisposableChannel != null)
                 {
-                    lVXelement.Dispose();
+                    lDisposableChannel.Dispose();
                 }
                 mpChannel = null;
             }
