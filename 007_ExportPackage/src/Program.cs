@@ -169,16 +169,16 @@ namespace ExportPackage
                     // Only existing files are decoded; folder arguments are skipped in this mode.
                     if (PublicFUN.IsFileExists(list[i], 5000))
                     {
-                        string comment = string.Empty;
-                        string filepath = string.Empty;
+                        string dtime = string.Empty;
+                        string vendor = string.Empty;
                         string passwd = string.Empty;
 
                         // The three values are filled in through ref; each stays empty if the
                         // archive does not supply it.
-                        TMExport.ZipGetDecodeData(list[i], ref comment, ref filepath, ref passwd);
+                        TMExport.ZipGetDecodeData(list[i], ref dtime, ref vendor, ref passwd);
 
-                        Console.WriteLine(comment);
-                        Console.WriteLine(filepath);
+                        Console.WriteLine(dtime);
+                        Console.WriteLine(vendor);
                         Console.WriteLine(passwd);
                     }
                     
@@ -195,10 +195,10 @@ namespace ExportPackage
                 Console.WriteLine();
                 try
                 {
-                    string[] listFailedFile = null;
-                    string[] listFailedDirectory = null;
+                    string[] zipFiles = null;
+                    string[] results = null;
 
-                    TMExport.ZipDirectory(out listFailedFile, out listFailedDirectory,
+                    TMExport.ZipDirectory(out zipFiles, out results,
                         list.ToArray(), inVendor, inPasswd, 1, false, false, false);
                 }
                 catch (Exception ex)

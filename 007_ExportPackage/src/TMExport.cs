@@ -90,10 +90,10 @@ namespace ExportPackage
 			{
 				return false;
 			}
-			string text = DateTime.Now.ToString(Localization.Messages.GetString(1096));
-			text += Localization.Messages.GetString(1102);
-			string text2 = text + vendor + Localization.Messages.GetString(1108) + passwd;
-			comment = TMExport.DataEncode(text2);
+			string header = DateTime.Now.ToString(Localization.Messages.GetString(1096));
+			header += Localization.Messages.GetString(1102);
+			string plainComment = header + vendor + Localization.Messages.GetString(1108) + passwd;
+			comment = TMExport.DataEncode(plainComment);
 			return true;
 		}
 
@@ -109,18 +109,18 @@ namespace ExportPackage
 			{
 				return false;
 			}
-			string[] array = comment.Split(new string[] { Localization.Messages.GetString(1102) }, 2, StringSplitOptions.None);
-			if (array.Length == 2)
+			string[] parts = comment.Split(new string[] { Localization.Messages.GetString(1102) }, 2, StringSplitOptions.None);
+			if (parts.Length == 2)
 			{
 				DateTime dateTime;
-				if (DateTime.TryParse(array[0], out dateTime) && !string.IsNullOrEmpty(array[1]))
+				if (DateTime.TryParse(parts[0], out dateTime) && !string.IsNullOrEmpty(parts[1]))
 				{
-					dtime = array[0];
-					string[] array2 = array[1].Split(new string[] { Localization.Messages.GetString(1108) }, 2, StringSplitOptions.None);
-					if (array2.Length == 2)
+					dtime = parts[0];
+					string[] credentials = parts[1].Split(new string[] { Localization.Messages.GetString(1108) }, 2, StringSplitOptions.None);
+					if (credentials.Length == 2)
 					{
-						vendor = array2[0];
-						passwd = array2[1];
+						vendor = credentials[0];
+						passwd = credentials[1];
 						return true;
 					}
 				}
@@ -136,7 +136,7 @@ namespace ExportPackage
 				{
 					return false;
 				}
-				bool flag;
+				bool decoded;
 				using (ZipFile zipFile = ZipFile.Read(src_zipfile))
 				{
 					if (zipFile == null)
@@ -146,10 +146,10 @@ namespace ExportPackage
 					dtime = string.Empty;
 					vendor = string.Empty;
 					passwd = string.Empty;
-					flag = TMExport.ZipGetDecodeComment(zipFile.Comment, ref dtime, ref vendor, ref passwd);
+					decoded = TMExport.ZipGetDecodeComment(zipFile.Comment, ref dtime, ref vendor, ref passwd);
 					zipFile.Dispose();
 				}
-				return flag;
+				return decoded;
 			}
 			catch (Exception)
 			{
@@ -159,10 +159,10 @@ namespace ExportPackage
 
 		public static bool ZipGetDecodeData(string src_zipfile)
 		{
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			string empty3 = string.Empty;
-			return TMExport.ZipGetDecodeData(src_zipfile, ref empty, ref empty2, ref empty3);
+			string dtime = string.Empty;
+			string vendor = string.Empty;
+			string passwd = string.Empty;
+			return TMExport.ZipGetDecodeData(src_zipfile, ref dtime, ref vendor, ref passwd);
 		}
 
 		public static long ZipGetUncompressedSize(string src_zipfile)
@@ -173,7 +173,7 @@ namespace ExportPackage
 				{
 					return 0L;
 				}
-				long num2 = 0L;
+				long size = 0L;
 				using (ZipFile zipFile = ZipFile.Read(src_zipfile))
 				{
 					if (zipFile == null)
@@ -184,12 +184,12 @@ namespace ExportPackage
 					{
 						if (zipEntry != null)
 						{
-							num2 += zipEntry.UncompressedSize;
+							size += zipEntry.UncompressedSize;
 						}
 					}
 					zipFile.Dispose();
 				}
-				return num2;
+				return size;
 			}
 			catch (Exception)
 			{
@@ -222,15 +222,15 @@ namespace ExportPackage
 					{
 						return false;
 					}
-					string text = string.Empty;
-					string text2 = string.Empty;
-					string text3 = string.Empty;
-					TMExport.ZipGetDecodeComment(zipFile.Comment, ref text, ref text2, ref text3);
-					if (string.IsNullOrEmpty(text3))
+					string dtime = string.Empty;
+					string vendor = string.Empty;
+					string passwd = string.Empty;
+					TMExport.ZipGetDecodeComment(zipFile.Comment, ref dtime, ref vendor, ref passwd);
+					if (string.IsNullOrEmpty(passwd))
 					{
-						text3 = Localization.Messages.GetString(1240);
+						passwd = Localization.Messages.GetString(1240);
 					}
-					zipFile.Password = text3;
+					zipFile.Password = passwd;
 					DirectoryInfo parent = Directory.GetParent(src_zipfile);
 					if (parent == null || Path.GetFullPath(dst_directory) != parent.FullName)
 					{
@@ -270,24 +270,24 @@ namespace ExportPackage
 
 		public static bool UnZipDirectory(string src_zipfile, string dst_directory, bool delete_exist_dst = false)
 		{
-			string text = string.Empty;
-			return TMExport.UnZipDirectory(out text, src_zipfile, dst_directory, delete_exist_dst);
+			string out_result = string.Empty;
+			return TMExport.UnZipDirectory(out out_result, src_zipfile, dst_directory, delete_exist_dst);
 		}
 
 		public static bool UnZipDirectory(out string out_result, string src_zipfile_no_ext)
 		{
-			string text = src_zipfile_no_ext;
-			if (!string.IsNullOrEmpty(text) && Path.GetExtension(text) != Localization.Messages.GetString(1228))
+			string src_zipfile = src_zipfile_no_ext;
+			if (!string.IsNullOrEmpty(src_zipfile) && Path.GetExtension(src_zipfile) != Localization.Messages.GetString(1228))
 			{
-				text += Localization.Messages.GetString(1228);
+				src_zipfile += Localization.Messages.GetString(1228);
 			}
-			return TMExport.UnZipDirectory(out out_result, text, null, false);
+			return TMExport.UnZipDirectory(out out_result, src_zipfile, null, false);
 		}
 
 		public static bool UnZipDirectory(string src_zipfile_no_ext)
 		{
-			string text = string.Empty;
-			return TMExport.UnZipDirectory(out text, src_zipfile_no_ext);
+			string out_result = string.Empty;
+			return TMExport.UnZipDirectory(out out_result, src_zipfile_no_ext);
 		}
 
 		public static bool ZipDirectory(out string out_zipfile, out string out_result, string src_dir, string vendor, string passwd, int comment_version = 1, string dst_zipfile = null, bool append_datetime = false, bool delete_src = false, bool single_core = false)
@@ -333,41 +333,41 @@ namespace ExportPackage
 					Console.WriteLine(out_result);
 					return false;
 				}
-				string text = src_dir;
+				string zipPath = src_dir;
 				if (!string.IsNullOrEmpty(dst_zipfile))
 				{
-					text = dst_zipfile;
+					zipPath = dst_zipfile;
 				}
-				if (text == null)
+				if (zipPath == null)
 				{
-					text = string.Empty;
+					zipPath = string.Empty;
 				}
-				text = text.Trim();
+				zipPath = zipPath.Trim();
 				if (append_datetime)
 				{
-					string text2 = Path.GetFileNameWithoutExtension(text);
-					text2 += Localization.Messages.GetString(1882);
-					text2 += DateTime.Now.ToString(Localization.Messages.GetString(1888));
-					text = Path.Combine(Path.GetDirectoryName(text), text2);
+					string fileName = Path.GetFileNameWithoutExtension(zipPath);
+					fileName += Localization.Messages.GetString(1882);
+					fileName += DateTime.Now.ToString(Localization.Messages.GetString(1888));
+					zipPath = Path.Combine(Path.GetDirectoryName(zipPath), fileName);
 				}
-				if (text != null && !text.EndsWith(Localization.Messages.GetString(1228), StringComparison.OrdinalIgnoreCase))
+				if (zipPath != null && !zipPath.EndsWith(Localization.Messages.GetString(1228), StringComparison.OrdinalIgnoreCase))
 				{
-					text += Localization.Messages.GetString(1228);
+					zipPath += Localization.Messages.GetString(1228);
 				}
-				if (TMExport.ZipIsFileExists(text, 10000))
+				if (TMExport.ZipIsFileExists(zipPath, 10000))
 				{
-					TMExport.ZipFileDelete(text);
+					TMExport.ZipFileDelete(zipPath);
 					Thread.Sleep(20);
 				}
-				string text3 = string.Empty;
-				if (!TMExport.ZipGetEncodeComment(vendor, passwd, ref text3))
+				string comment = string.Empty;
+				if (!TMExport.ZipGetEncodeComment(vendor, passwd, ref comment))
 				{
 					out_zipfile = string.Empty;
 					out_result = Localization.Messages.GetString(1920);
 					return false;
 				}
 				Console.WriteLine(Localization.Messages.GetString(2018) + src_dir);
-				using (ZipFile zipFile = new ZipFile(text, Encoding.UTF8))
+				using (ZipFile zipFile = new ZipFile(zipPath, Encoding.UTF8))
 				{
 					if (zipFile == null)
 					{
@@ -383,7 +383,7 @@ namespace ExportPackage
 					}
 					zipFile.CompressionLevel = CompressionLevel.BestSpeed;
 					zipFile.Password = passwd;
-					zipFile.Comment = text3;
+					zipFile.Comment = comment;
 					zipFile.MaxOutputSegmentSize = 209715200;
 					zipFile.UseZip64WhenSaving = Zip64Option.AsNecessary;
 					zipFile.SaveProgress += new EventHandler<SaveProgressEventArgs>(TMExport.zip_SaveProgress);
@@ -396,7 +396,7 @@ namespace ExportPackage
 					TMExport.ZipDirDelete(src_dir, true);
 					Thread.Sleep(20);
 				}
-				out_zipfile = text;
+				out_zipfile = zipPath;
 				out_result = string.Empty;
 				return true;
 			}
@@ -419,12 +419,12 @@ namespace ExportPackage
 			{
 				return;
 			}
-			int num = e.EntriesSaved + 1;
+			int entriesSaved = e.EntriesSaved + 1;
 			int entriesTotal = e.EntriesTotal;
-			double num2 = 0.0;
+			double percent = 0.0;
 			if (entriesTotal > 0)
 			{
-				num2 = (double)num * 100.0 / (double)entriesTotal;
+				percent = (double)entriesSaved * 100.0 / (double)entriesTotal;
 			}
 			if (e.EventType == ZipProgressEventType.Saving_Started)
 			{
@@ -437,7 +437,7 @@ namespace ExportPackage
 					Console.SetCursorPosition(0, Console.CursorTop);
 				Console.Write(string.Concat(new object[]
 				{
-					num2.ToString(Localization.Messages.GetString(2060)),
+					percent.ToString(Localization.Messages.GetString(2060)),
 					Localization.Messages.GetString(2070),
 					e.EntriesSaved + 1,
 					Localization.Messages.GetString(996),
@@ -447,7 +447,7 @@ namespace ExportPackage
 				Console.Write(Localization.Messages.GetString(2080));
 				if (!Console.IsOutputRedirected)
 					Console.SetCursorPosition(4, Console.CursorTop);
-				if (num >= entriesTotal)
+				if (entriesSaved >= entriesTotal)
 				{
 					Console.WriteLine();
 					return;
@@ -469,9 +469,9 @@ namespace ExportPackage
 
 		public static bool ZipDirectory(string src_dir, string vendor, string passwd, int comment_version = 1)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
-			return TMExport.ZipDirectory(out text, out text2, src_dir, vendor, passwd, comment_version);
+			string out_zipfile = string.Empty;
+			string out_result = string.Empty;
+			return TMExport.ZipDirectory(out out_zipfile, out out_result, src_dir, vendor, passwd, comment_version);
 		}
 
 		public static bool ZipDirectory(out string[] out_zipfile, out string[] out_result, string[] src_dir, string vendor, string passwd, int comment_version = 1, bool append_datetime = false, bool delete_src = false, bool single_core = false)
@@ -484,17 +484,17 @@ namespace ExportPackage
 			}
 			out_zipfile = new string[src_dir.Length];
 			out_result = new string[src_dir.Length];
-			bool flag = true;
+			bool allZipped = true;
 			for (int i = 0; i < src_dir.Length; i++)
 			{
 				out_zipfile[i] = string.Empty;
 				out_result[i] = string.Empty;
 				if (!TMExport.ZipDirectory(out out_zipfile[i], out out_result[i], src_dir[i], vendor, passwd, comment_version, null, append_datetime, delete_src, single_core))
 				{
-					flag = false;
+					allZipped = false;
 				}
 			}
-			return flag;
+			return allZipped;
 		}
 
 		public static bool ExtractToDirectory(out string out_dir, out string out_result, string src_zipfile, string dst_dir, string passwd, bool single_core = false)
@@ -552,9 +552,9 @@ namespace ExportPackage
 
 		public static bool ExtractToDirectory(string src_zipfile, string dst_dir, string passwd, bool single_core = false)
 		{
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			return TMExport.ExtractToDirectory(out empty, out empty2, src_zipfile, dst_dir, passwd, single_core);
+			string out_dir = string.Empty;
+			string out_result = string.Empty;
+			return TMExport.ExtractToDirectory(out out_dir, out out_result, src_zipfile, dst_dir, passwd, single_core);
 		}
 
 		public static bool CreateFromDirectory(out string out_zipfile, out string out_result, string src_dir, string dst_zipfile, string passwd, bool single_core = false)
@@ -571,23 +571,23 @@ namespace ExportPackage
 					out_result += Localization.Messages.GetString(1592);
 					return false;
 				}
-				string text = src_dir;
+				string zipPath = src_dir;
 				if (!string.IsNullOrEmpty(dst_zipfile))
 				{
-					text = dst_zipfile;
+					zipPath = dst_zipfile;
 				}
-				if (text == null)
+				if (zipPath == null)
 				{
-					text = string.Empty;
+					zipPath = string.Empty;
 				}
-				text = text.Trim();
-				if (!text.EndsWith(Localization.Messages.GetString(1228), StringComparison.OrdinalIgnoreCase))
+				zipPath = zipPath.Trim();
+				if (!zipPath.EndsWith(Localization.Messages.GetString(1228), StringComparison.OrdinalIgnoreCase))
 				{
-					text += Localization.Messages.GetString(1228);
+					zipPath += Localization.Messages.GetString(1228);
 				}
-				TMExport.ZipFileDelete(text);
+				TMExport.ZipFileDelete(zipPath);
 				Thread.Sleep(20);
-				using (ZipFile zipFile = new ZipFile(text, Encoding.UTF8))
+				using (ZipFile zipFile = new ZipFile(zipPath, Encoding.UTF8))
 				{
 					if (zipFile == null)
 					{
@@ -607,7 +607,7 @@ namespace ExportPackage
 					zipFile.Save();
 					zipFile.Dispose();
 				}
-				out_zipfile = text;
+				out_zipfile = zipPath;
 				out_result = string.Empty;
 				return true;
 			}
@@ -624,9 +624,9 @@ namespace ExportPackage
 
 		public static bool CreateFromDirectory(string src_dir, string dst_zipfile, string passwd, bool single_core = false)
 		{
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			return TMExport.CreateFromDirectory(out empty, out empty2, src_dir, dst_zipfile, passwd, single_core);
+			string out_zipfile = string.Empty;
+			string out_result = string.Empty;
+			return TMExport.CreateFromDirectory(out out_zipfile, out out_result, src_dir, dst_zipfile, passwd, single_core);
 		}
 
 		public static string DataEncryption(string source)
