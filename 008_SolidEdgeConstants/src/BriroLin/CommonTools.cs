@@ -105,10 +105,9 @@ namespace BriroLin
             if (exReference != null)
             {
                 //Part Case
-                System.Array exMatrix = null;
-                exMatrix = System.Array.CreateInstance(typeof(double), 0);
+                System.Array exMatrix = System.Array.CreateInstance(typeof(double), 0);
                 exReference.GetMatrix(ref exMatrix);
-                T_ref = new Mat((double[])(System.Array)exMatrix, copy: true);
+                T_ref = new Mat((double[])exMatrix, copy: true);
             }
             System.Array edgePointCoord_Array = System.Array.CreateInstance(typeof(double), 0);
             System.Array startPoint = new double[3];
@@ -371,10 +370,9 @@ namespace BriroLin
             if (exReference != null)
             {
                 //Part Case
-                System.Array exMatrix = null;
-                exMatrix = System.Array.CreateInstance(typeof(double), 0);
+                System.Array exMatrix = System.Array.CreateInstance(typeof(double), 0);
                 exReference.GetMatrix(ref exMatrix);
-                T_ref = new Mat((double[])(System.Array)exMatrix, copy: true);
+                T_ref = new Mat((double[])exMatrix, copy: true);
             }
 
             // The vertex returns its coordinates in meters in local space; the reference matrix
@@ -424,9 +422,9 @@ namespace BriroLin
                     }
                     for (int j = 0; j < curve_in_mat.cols; j++)
                     {
-                        curve_in_mat_fixed[0, cnt_i] = ((double)(1) * curve_in_mat[0, j]);
-                        curve_in_mat_fixed[1, cnt_i] = ((double)(1) * curve_in_mat[1, j]);
-                        curve_in_mat_fixed[2, cnt_i] = ((double)(1) * curve_in_mat[2, j]);
+                        curve_in_mat_fixed[0, cnt_i] = curve_in_mat[0, j];
+                        curve_in_mat_fixed[1, cnt_i] = curve_in_mat[1, j];
+                        curve_in_mat_fixed[2, cnt_i] = curve_in_mat[2, j];
                         cnt_i = cnt_i + incrm;
                     }
                     out_list_mat6.Add(curve_in_mat_fixed);
@@ -468,9 +466,9 @@ namespace BriroLin
                         curve_in_mat_6[3, cnt_i] = normal[0];
                         curve_in_mat_6[4, cnt_i] = normal[1];
                         curve_in_mat_6[5, cnt_i] = normal[2];
-                        curve_in_mat_6[0, cnt_i] = ((double)(1) * curve_in_mat[0, j]);
-                        curve_in_mat_6[1, cnt_i] = ((double)(1) * curve_in_mat[1, j]);
-                        curve_in_mat_6[2, cnt_i] = ((double)(1) * curve_in_mat[2, j]);
+                        curve_in_mat_6[0, cnt_i] = curve_in_mat[0, j];
+                        curve_in_mat_6[1, cnt_i] = curve_in_mat[1, j];
+                        curve_in_mat_6[2, cnt_i] = curve_in_mat[2, j];
                         cnt_i = cnt_i + incrm;
                     }
                     out_list_mat6.Add(curve_in_mat_6);

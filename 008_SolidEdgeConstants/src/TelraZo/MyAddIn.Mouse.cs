@@ -11,7 +11,7 @@ namespace TelraZo
         /// </summary>
         private void ConnectMouse()
         {
-            _cmd = (Command)Application.CreateCommand(2);
+            _cmd = Application.CreateCommand(2);
             _mouse = _cmd.Mouse;
             _cmd.Start();
             if (curUIMode == UIMode.PickPoints)

@@ -269,7 +269,7 @@ namespace TelraZo
             if (Suboccurrence != null)
             {
                 /// Call the function to generate the relative Reference -> TopLevelDocument
-                newreference = createTopASMRef(Suboccurrence, reference.Object) as SolidEdgeFramework.Reference;
+                newreference = createTopASMRef(Suboccurrence, reference.Object);
             } 
             // Edges, Faces etc that are selected in a Occurence as the parent
             else
@@ -1053,24 +1053,24 @@ namespace TelraZo
             }
 
             // Category - must be unique between commands within the add-in.
-            char nullChar = (char)10;
+            char lineFeed = '\n';
 
-            string g1 = Guid.ToString();
-            int i1 = (int)command.CommandId;
+            string addInGuid = Guid.ToString();
+            int commandId = (int)command.CommandId;
 
             var commandStringList = command.CommandString.Split(new string[] { System.Environment.NewLine }, StringSplitOptions.None).ToList();
             // The first line becomes "<addin guid>_<command id>". For example, a command id of 5
             // gives "<guid>_5", which keeps the name unique across add-ins.
-            commandStringList.Insert(0, string.Format("{0}_{1}", g1, i1));
+            commandStringList.Insert(0, string.Format("{0}_{1}", addInGuid, commandId));
 
-            command.RuntimeCategoryName = string.Join(nullChar.ToString(), command.Category, command.Group).TrimEnd(nullChar);
-            command.RuntimeCommandName = string.Join(nullChar.ToString(), commandStringList.ToArray());
+            command.RuntimeCategoryName = string.Join(lineFeed.ToString(), command.Category, command.Group).TrimEnd(lineFeed);
+            command.RuntimeCommandName = string.Join(lineFeed.ToString(), commandStringList.ToArray());
 
             // Assign the command.
             var commandBars = (ISEAddInEx2)AddInInstance;
             var catId = environmentCategory.ToString("B");
             Array commands = new string[] { command.RuntimeCommandName };
-            Array ids = new int[] { i1 };
+            Array ids = new int[] { commandId };
             Array styles = new SeButtonStyle[] { command.ButtonStyle };
 
             // SetAddInInfoEx2 takes its arrays by ref and may rewrite ids with the id Solid Edge
@@ -1088,7 +1088,7 @@ namespace TelraZo
                     var catBlob = catId;
                     string catBlobData = command.RuntimeCategoryName;
 
-                    var commandBar = commandBars.AddCommandBarButton(catBlob, catBlobData, i1);
+                    var commandBar = commandBars.AddCommandBarButton(catBlob, catBlobData, commandId);
                     commandBar.Style = command.ButtonStyle;
                 }
             }
